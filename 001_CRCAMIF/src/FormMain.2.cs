@@ -16,7 +16,6 @@ using System.Runtime.Remoting.Channels;
 
 using ZenneLin;
 using WeldaRa;
-using WeldaRa.NtdWindow;
 using CR_CAM_IF;
 using System.Diagnostics;
 
@@ -344,10 +343,12 @@ namespace CR_CAM_IF
         #region Private Member Variables - Serial Communication
 
         /// <summary>
-        /// This delegate lets the receiver setup run through BeginInvoke on a pool thread, which
+        /// The receiver setup runs through BeginInvoke of this delegate on a pool thread, which
         /// keeps opening the port off the UI thread.
         /// </summary>
-        delegate void StartHandlingForRecevingStartInspectionCueProc();
+        private StartHandlingForRecevingStartInspectionCueProc asyncCall;
+        private IAsyncResult asyncResultStartHandlingForRecevingStartInspectionCue;
+        private NtdSerialComReceive ntdSerialComReceive;
 
         /// <summary>
         /// This runs on a pool thread. It returns at once if a receiver already exists, so only one

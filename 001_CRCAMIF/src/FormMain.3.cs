@@ -4,11 +4,6 @@ using System.Drawing;
 
 using System.Windows.Forms;
 using ZenneLin;
-using NtdCom;
-using FRCM_DEFINE;
-using FRCM_LOGIC;
-using ZenneLin.Win32API;
-using ZenneLin.Win32API.TextBox;
 
 namespace CR_CAM_IF
 {

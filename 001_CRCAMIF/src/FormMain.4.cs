@@ -2,15 +2,6 @@ using System;
 using System.Diagnostics;
 using System.Windows.Forms;
 using ZenneLin;
-using MioDefine;
-using NtdCom;
-using NtdDefine;
-using NtdErrorCode;
-using NtdLogger;
-using NtdSerialCom;
-using NtdSetting;
-using NtdUtility;
-using NtdWindow;
 
 namespace CR_CAM_IF {
     public partial class FormMain : ZenneLin.MioForm {

@@ -1,13 +1,7 @@
 using System.Windows.Forms;
-using CR_CAM_IF.Control.Inspection;
-using CR_CAM_IF.Control.Result;
-using CR_CAM_IF.Control.Sound;
-using CR_CAM_IF.Control.Wifi;
 using ZenneLin;
-using ZenneLin.ControlCommon;
 using WeldaRa;
 
-using CR_CAM_IF.Control.Lens;
 
 namespace CR_CAM_IF {
     public partial class FormSequence : MioForm {

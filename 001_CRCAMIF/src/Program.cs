@@ -6,7 +6,7 @@ using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using WeldaRa;
-using WeldaRa.NtdDefine;
+using static WeldaRa.NtdDefine;
 using ZenneLin;
 
 namespace CR_CAM_IF

@@ -5,13 +5,8 @@ using System.Windows.Forms;
 using ZenneLin;
 
 using WeldaRa;
-using WeldaRa.Process;
-using WeldaRa.NtdDefine;
-using WeldaRa.NtdSetting;
-using WeldaRa.NtdCom;
-using WeldaRa.NtdFR;
-using WeldaRa.NtdErrorCode;
-using WeldaRa.NtdFR.OptAsm;
+using static WeldaRa.NtdDefine;
+using static WeldaRa.NtdFR;
 
 namespace CR_CAM_IF
 {

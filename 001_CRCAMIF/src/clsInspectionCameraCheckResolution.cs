@@ -4,7 +4,6 @@ using System.Collections.Generic;
 using System.Windows.Forms;
 using ZenneLin;
 using WeldaRa;
-using WeldaRa.Process.Common;
 
 
 namespace CR_CAM_IF

@@ -1,6 +1,6 @@
 using ZenneLin;
 using WeldaRa;
-using WeldaRa.NtdFR;
+using static WeldaRa.NtdFR;
 using System.Windows.Forms;
 using System.Collections.Generic;
 using System;

@@ -1,5 +1,5 @@
 using WeldaRa;
-using WeldaRa.NtdFR;
+using static WeldaRa.NtdFR;
 
 namespace CR_CAM_IF
 {

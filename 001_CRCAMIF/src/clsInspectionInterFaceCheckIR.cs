@@ -1,9 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using MioLogger;
-using MioTime;
-using NtdSetting;
 using WeldaRa;
 using System.Threading;
 using NtdDefine = WeldaRa.NtdDefine;

@@ -1,8 +1,5 @@
 using System;
 using System.Windows.Forms;
-using MioLogger;
-using MioTime;
-using NtdSetting;
 using WeldaRa;
 using System.Configuration;
 using System.IO;

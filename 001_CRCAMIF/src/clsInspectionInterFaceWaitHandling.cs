@@ -1,7 +1,6 @@
 using System;
 using ZenneLin;
 using WeldaRa;
-using WeldaRa.Process.Common;
 
 namespace CR_CAM_IF
 {

@@ -1,19 +1,9 @@
 using System;
 using WeldaRa;
-using WeldaRa.NtdFR;
+using static WeldaRa.NtdFR;
 using System.Windows.Forms;
-using WeldaRa.NtdSetting;
 using System.Configuration;
 using CR_CAM_IF;
-using WeldaRa.NtdFR.NtdIniFile;
-using WeldaRa.NtdFR.NtdCsv;
-using CR_CAM_IF.Flow;
-using WeldaRa.NtdFR.NtdExternalDevice.NtdDrawingController;
-using WeldaRa.NtdFR.NtdExternalDevice.NtdStationController;
-using ImageCluster.Cusster;
-using WeldaRa.NtdFR.NtdExternalDevice.NtdHDS_FG;
-using WeldaRa.NtdFR.NtdExternalDevice.NtdLEDController;
-using MioOpenCVWrapper;
 
 namespace CR_CAM_IF
 {

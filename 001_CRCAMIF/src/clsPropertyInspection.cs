@@ -171,6 +171,16 @@ namespace CR_CAM_IF
         public List<string>[] ngDescriptions_CheckStain = new List<string>[6];
         // 2013-11-14 add end <-
 
+        /// <summary>
+        /// The white-image slots of the three cameras, which the stain check runs on.
+        /// </summary>
+        public static class TARGET_INDEX
+        {
+            public const uint IN = Define.IMAGE_INDEX_WHITE_IN;
+            public const uint OL = Define.IMAGE_INDEX_WHITE_OL;
+            public const uint OR = Define.IMAGE_INDEX_WHITE_OR;
+        }
+
         public clsPropertyInspection()
         {
         }

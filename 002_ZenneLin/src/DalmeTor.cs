@@ -444,7 +444,7 @@ namespace ZenneLin
                 // Steps through a native array by the marshalled struct size. The buffer must hold
                 // at least size entries of that layout.
                 arr[i] = (CvPoint2D32f)Marshal.PtrToStructure(ptr, typeof(CvPoint2D32f));
-                ptr = (IntPtr)((int)ptr + Marshal.SizeOf(typeof(CvPoint2D32f)));
+                ptr = IntPtr.Add(ptr, Marshal.SizeOf(typeof(CvPoint2D32f)));
             }
 
             return arr;
@@ -551,7 +551,7 @@ namespace ZenneLin
                 arr[i] = (FindStainResult)Marshal.PtrToStructure(ptr, typeof(FindStainResult));
                 // The stride is the marshalled size of FindStainResult, so the struct layout must
                 // match the native entries exactly.
-                ptr = (IntPtr)((int)ptr + Marshal.SizeOf(typeof(FindStainResult)));
+                ptr = IntPtr.Add(ptr, Marshal.SizeOf(typeof(FindStainResult)));
             }
 
             return arr;
@@ -861,8 +861,8 @@ namespace ZenneLin
             double skipAreaMin,
             int inBoxCountThresh,
             int drawEdgeSepnum,
-            PictureBox destPictureBox,
-            int animationSpeed
+            PictureBox destPictureBox = null,
+            int animationSpeed = 0
             )
 		{
 			int iRes = 0;
@@ -1836,6 +1836,8 @@ namespace ZenneLin
             CV_BGRA2RGBA = 5,
             CV_RGBA2BGRA = CV_BGRA2RGBA,
             CV_BGR2GRAY = 6,
+            BGR2GRAY = CV_BGR2GRAY,
+            BgrToGray = CV_BGR2GRAY,
             CV_RGB2GRAY = 7,
             CV_GRAY2BGR = 8,
             CV_GRAY2RGB = CV_GRAY2BGR,
@@ -1872,6 +1874,7 @@ namespace ZenneLin
             CV_YCrCb2BGR = 38,
             CV_YCrCb2RGB = 39,
             CV_BGR2HSV = 40,
+            BGR2HSV = CV_BGR2HSV,
             CV_RGB2HSV = 41,
             CV_BGR2Lab = 44,
             CV_RGB2Lab = 45,
@@ -2027,9 +2030,16 @@ namespace ZenneLin
 		}
 
 
+		public enum cvFontList
+		{
+			simplex = CV_FONT_HERSHEY_SIMPLEX,
+			plain = CV_FONT_HERSHEY_PLAIN
+		}
+
 		public enum cvThresholdType
 		{
 			CV_THRESH_BINARY = 0,	// !< value = value > threshold ? max_value : 0
+			Binary = CV_THRESH_BINARY,
 			CV_THRESH_BINARY_INV = 1,	// !< value = value > threshold ? 0 : max_value
 			CV_THRESH_TRUNC = 2,	// !< value = value > threshold ? threshold : value
 			CV_THRESH_TOZERO = 3,	// !< value = value > threshold ? value : 0
@@ -2069,11 +2079,11 @@ namespace ZenneLin
 		#region 構造体宣言
 
         /// <summary>
-        /// Field order, sizes and Pack = 4 must match the native IplImage header.
+        /// Field order, sizes and the default packing must match the native IplImage header.
         /// iplImagePtrToStructure reads it through this layout.
         /// </summary>
         [Serializable]
-        [StructLayout(LayoutKind.Sequential, Pack = 4, CharSet = CharSet.Ansi)]
+        [StructLayout(LayoutKind.Sequential, CharSet = CharSet.Ansi)]
         public struct IplImage
         {
             public Int32 nSize;             /* sizeof(IplImage) */

@@ -1,0 +1,40 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace ZenneLin
+{
+	/// <summary>
+	/// Writes onto a form's controls from any thread; the change runs on the owner's UI thread.
+	/// </summary>
+	public class MioDelegateWriteText
+	{
+		private delegate void ControlProc();
+
+		private void run(Control owner, ControlProc proc)
+		{
+			if (owner.InvokeRequired)
+			{
+				owner.Invoke(proc);
+			}
+			else
+			{
+				proc();
+			}
+		}
+
+		public void writeText(string text, Control owner, Label target)
+		{
+			run(owner, delegate { target.Text = text; target.Refresh(); });
+		}
+
+		public void setBackGroundColor(Color color, Control owner, Label target)
+		{
+			run(owner, delegate { target.BackColor = color; target.Refresh(); });
+		}
+
+		public void refresh(Control owner, PictureBox target)
+		{
+			run(owner, delegate { target.Refresh(); });
+		}
+	}
+}

@@ -1,0 +1,11 @@
+namespace WeldaRa
+{
+    /// <summary>
+    /// The group file: names the sequence file and the parameter file, both in the same folder.
+    /// </summary>
+    public class SettingGroupCR_CAM_IF : SettingBaseTmp
+    {
+        public string fileSequence;
+        public string fileParameter;
+    }
+}
