@@ -8,7 +8,7 @@
  * shim lets those ioctls through to the kernel and, only when the kernel refuses them, keeps
  * the modem lines itself, per file descriptor.
  *
- * Build: gcc -shared -fPIC -O2 -o ptyshim.so ptyshim.c -ldl   (or: make -C stubs ptyshim.so)
+ * Build: gcc -shared -fPIC -O2 -o ptyshim.so ptyshim.c -ldl
  * Use:   LD_PRELOAD=/path/to/stubs/ptyshim.so mono CR_CAM_IF.exe
  */
 #define _GNU_SOURCE

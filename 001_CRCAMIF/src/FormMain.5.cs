@@ -16,8 +16,11 @@ namespace CR_CAM_IF
         /// to put the screen back to neutral, so it must not be a TestResult value.
         /// </summary>
         private const int START_MENU_SHORT_HEIGHT = 20;
-        private const int WXGA_PLUS_WIDTH = 1440;
-        private const int WXGA_PLUS_HEIGHT = 900;
+        /// <summary>
+        /// Window size, kept inside the form's MinimumSize and MaximumSize.
+        /// </summary>
+        private const int WXGA_PLUS_WIDTH = 1920;
+        private const int WXGA_PLUS_HEIGHT = 1080;
         private const double DEBUG_FORM_OPACITY = 0.9;
         #endregion
 
@@ -236,6 +239,7 @@ namespace CR_CAM_IF
         public FormMain()
         {
             InitializeComponent();
+            System.Diagnostics.Trace.Listeners.Add(new MyTraceListener(rtbLogDetails));
             smcState.curState = stateType.SystemWaiting;
             smcState.nextState = stateType.SystemWaiting;
         }

@@ -638,11 +638,17 @@ namespace ZenneLin
 		public static Bitmap iplImagePtrToBitmap(IntPtr iplImagePtr)
 		{
 			IplImage iplImage = iplImagePtrToStructure(iplImagePtr);
-			// This Bitmap constructor reads the native pixel buffer directly, with widthStep as
-			// the row stride, and does not copy it. The IplImage must stay alive and unchanged as
-			// long as the Bitmap is used.
-			Bitmap retBitmap = new Bitmap
-				(iplImage.width, iplImage.height, iplImage.widthStep, getPixelFormat(iplImage), iplImage.imageData);
+			// The rows are copied out of the native pixel buffer (widthStep is its row stride), so
+			// the Bitmap does not depend on the IplImage afterwards.
+			Bitmap retBitmap = new Bitmap(iplImage.width, iplImage.height, getPixelFormat(iplImage));
+			BitmapData bitmapData = retBitmap.LockBits(new Rectangle(0, 0, iplImage.width, iplImage.height), ImageLockMode.WriteOnly, retBitmap.PixelFormat);
+			byte[] row = new byte[Math.Min(iplImage.widthStep, bitmapData.Stride)];
+			for (int y = 0; y < iplImage.height; y++)
+			{
+				Marshal.Copy(IntPtr.Add(iplImage.imageData, y * iplImage.widthStep), row, 0, row.Length);
+				Marshal.Copy(row, 0, IntPtr.Add(bitmapData.Scan0, y * bitmapData.Stride), row.Length);
+			}
+			retBitmap.UnlockBits(bitmapData);
 
 			// An 8 bpp indexed bitmap gets a 256-entry gray ramp, so each byte shows as that gray
 			// level.

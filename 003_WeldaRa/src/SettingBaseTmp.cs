@@ -44,6 +44,9 @@ namespace WeldaRa
             {
                 doc.DocumentElement.RemoveChild(crcElement);
             }
+            // Runtimes may order the namespace declarations on the root differently; they are not
+            // content.
+            doc.DocumentElement.Attributes.RemoveAll();
 
             uint crc = 0xFFFFFFFF;
             foreach (byte b in Encoding.UTF8.GetBytes(doc.DocumentElement.OuterXml))

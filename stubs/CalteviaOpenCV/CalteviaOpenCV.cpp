@@ -9,6 +9,7 @@
 #include <opencv2/imgproc.hpp>
 #include <opencv2/imgcodecs.hpp>
 #include <opencv2/calib3d.hpp>
+#include <algorithm>
 #include <cmath>
 #include <cstdlib>
 #include <cstring>
@@ -58,7 +59,10 @@ API IplImage* _cvLoadImage(const char* filename, int iscolor)
 {
 	try
 	{
-		Mat m = imread(filename, iscolor);
+		// The program builds Windows paths; this host separates folders with '/'.
+		std::string path(filename);
+		std::replace(path.begin(), path.end(), '\\', '/');
+		Mat m = imread(path, iscolor);
 		if (m.empty() || m.depth() != CV_8U)
 		{
 			return 0;
