@@ -34,6 +34,7 @@ namespace CR_CAM_IF
                 // Only FileNotFoundException is caught here; a group file that exists but cannot
                 // be parsed still fails construction.
                 group = read<SettingGroupCR_CAM_IF>( SettingFileDir + "\\" + app.application.LastGroupName.get() );
+                group.fileName = app.application.LastGroupName.get();
             }
             catch ( FileNotFoundException e )
             {

@@ -242,7 +242,10 @@ namespace CR_CAM_IF
             ImageConverter converter = new ImageConverter();
             Image image = (Image)converter.ConvertFrom(bmpData);
             Bitmap bitmap = new Bitmap(image);
-            bitmap.Save(strSaveDirName + "\\" + strSaveFilePath, System.Drawing.Imaging.ImageFormat.Png);
+            using (System.IO.FileStream stream = new System.IO.FileStream(strSaveDirName + "\\" + strSaveFilePath, System.IO.FileMode.Create))
+            {
+                bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+            }
             bitmap.Dispose();
         }
 

@@ -86,4 +86,4 @@ for name, f in (('IN_WHITE', white(235, 320, 240)), ('OL_WHITE', white(232, 312,
     png(os.path.join(HERE, name + '.png'), render(f))
 png(os.path.join(APP, 'LimitSample', 'CheckStain.png'), render(white(235, 320, 240, stain=20)))
 png(os.path.join(APP, 'LimitSample', 'CheckResolution.png'),
-    render(lambda x, y: chart(160 + x / 2.0, 120 + y / 2.0), taps=(-3, -1, 1, 3)))
+    render(lambda x, y: chart(80 + x / 2.0, 70 + y / 2.0), taps=(-6, -2, 2, 6)))
