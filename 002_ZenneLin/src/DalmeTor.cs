@@ -635,20 +635,20 @@ namespace ZenneLin
 			return (IplImage)Marshal.PtrToStructure(iplImagePtr, typeof(IplImage));
 		}
 
+		/// <summary>
+		/// The IplImage each Bitmap was made from, so that refreshBitmap can show what was drawn on
+		/// the image since.
+		/// </summary>
+		private static System.Runtime.CompilerServices.ConditionalWeakTable<Bitmap, object> bitmapSources = new System.Runtime.CompilerServices.ConditionalWeakTable<Bitmap, object>();
+
 		public static Bitmap iplImagePtrToBitmap(IntPtr iplImagePtr)
 		{
 			IplImage iplImage = iplImagePtrToStructure(iplImagePtr);
-			// The rows are copied out of the native pixel buffer (widthStep is its row stride), so
-			// the Bitmap does not depend on the IplImage afterwards.
+			// The pixels are copied out of the native buffer (libgdiplus misreads a Bitmap laid
+			// over a 24 bpp buffer); refreshBitmap copies them again while the IplImage lives.
 			Bitmap retBitmap = new Bitmap(iplImage.width, iplImage.height, getPixelFormat(iplImage));
-			BitmapData bitmapData = retBitmap.LockBits(new Rectangle(0, 0, iplImage.width, iplImage.height), ImageLockMode.WriteOnly, retBitmap.PixelFormat);
-			byte[] row = new byte[Math.Min(iplImage.widthStep, bitmapData.Stride)];
-			for (int y = 0; y < iplImage.height; y++)
-			{
-				Marshal.Copy(IntPtr.Add(iplImage.imageData, y * iplImage.widthStep), row, 0, row.Length);
-				Marshal.Copy(row, 0, IntPtr.Add(bitmapData.Scan0, y * bitmapData.Stride), row.Length);
-			}
-			retBitmap.UnlockBits(bitmapData);
+			copyPixels(iplImage, retBitmap);
+			bitmapSources.Add(retBitmap, iplImagePtr);
 
 			// An 8 bpp indexed bitmap gets a 256-entry gray ramp, so each byte shows as that gray
 			// level.
@@ -663,6 +663,34 @@ namespace ZenneLin
 			}
 
 			return retBitmap;
+		}
+
+		/// <summary>
+		/// Copies the pixels of the IplImage a Bitmap was made from into it again. The IplImage
+		/// must not have been released.
+		/// </summary>
+		public static void refreshBitmap(Bitmap bitmap)
+		{
+			object iplImagePtr;
+			if (bitmap != null && bitmapSources.TryGetValue(bitmap, out iplImagePtr))
+			{
+				copyPixels(iplImagePtrToStructure((IntPtr)iplImagePtr), bitmap);
+			}
+		}
+
+		/// <summary>
+		/// Copies the rows of the image (widthStep is its row stride) into the Bitmap.
+		/// </summary>
+		private static void copyPixels(IplImage iplImage, Bitmap bitmap)
+		{
+			BitmapData bitmapData = bitmap.LockBits(new Rectangle(0, 0, iplImage.width, iplImage.height), ImageLockMode.WriteOnly, bitmap.PixelFormat);
+			byte[] row = new byte[Math.Min(iplImage.widthStep, bitmapData.Stride)];
+			for (int y = 0; y < iplImage.height; y++)
+			{
+				Marshal.Copy(IntPtr.Add(iplImage.imageData, y * iplImage.widthStep), row, 0, row.Length);
+				Marshal.Copy(row, 0, IntPtr.Add(bitmapData.Scan0, y * bitmapData.Stride), row.Length);
+			}
+			bitmap.UnlockBits(bitmapData);
 		}
 
 		public static CvPoint2D32f cvPoint2D32fToCvPoint(CvPoint point)

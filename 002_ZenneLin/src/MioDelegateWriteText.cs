@@ -5,6 +5,7 @@ namespace ZenneLin
 {
 	/// <summary>
 	/// Writes onto a form's controls from any thread; the change runs on the owner's UI thread.
+	/// refresh shows what was drawn on a picture's image since it was set.
 	/// </summary>
 	public class MioDelegateWriteText
 	{
@@ -34,7 +35,7 @@ namespace ZenneLin
 
 		public void refresh(Control owner, PictureBox target)
 		{
-			run(owner, delegate { target.Refresh(); });
+			run(owner, delegate { DalmeTor.refreshBitmap(target.Image as Bitmap); target.Refresh(); });
 		}
 	}
 }
