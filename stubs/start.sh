@@ -8,7 +8,7 @@ set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
 dotnet build "$root/001_CRCAMIF/CR_CAM_IF.csproj"
-gcc -shared -fPIC -O2 -o "$here/ptyshim.so" "$here/ptyshim.c" -ldl
+make -C "$here"
 mkdir -p /tmp/crcamif
 pids=()
 trap 'kill "${pids[@]}" 2>/dev/null' EXIT

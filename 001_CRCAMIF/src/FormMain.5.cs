@@ -239,7 +239,9 @@ namespace CR_CAM_IF
         public FormMain()
         {
             InitializeComponent();
-            System.Diagnostics.Trace.Listeners.Add(new MyTraceListener(rtbLogDetails));
+            MyTraceListener traceListener = new MyTraceListener(rtbLogDetails);
+            System.Diagnostics.Trace.Listeners.Add(traceListener);
+            FormClosed += delegate { System.Diagnostics.Trace.Listeners.Remove(traceListener); };
             smcState.curState = stateType.SystemWaiting;
             smcState.nextState = stateType.SystemWaiting;
         }

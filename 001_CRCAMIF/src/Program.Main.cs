@@ -33,7 +33,15 @@ namespace CR_CAM_IF
         {
             Application.EnableVisualStyles();
             Application.SetCompatibleTextRenderingDefault(false);
+            initialize();
+            Application.Run(new FormMain());
+        }
 
+        /// <summary>
+        /// Builds everything the main window uses, from App.config and the settings tree.
+        /// </summary>
+        public static void initialize()
+        {
             clsSysLogger = new MioLogger();
             clsSysLogger.AddWriter(new MioLogWriterFile(Path.Combine(MioUtility.GetAppPath(), "System.log")));
             clsLogger = new NtdLogger();
@@ -50,8 +58,6 @@ namespace CR_CAM_IF
             timeProcess_Total = new MioTime();
             timeProcess_ScanSerialNumber = new MioTime();
             timeProcess_VisualInspection = new MioTime();
-
-            Application.Run(new FormMain());
         }
     }
 }

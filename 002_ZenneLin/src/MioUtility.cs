@@ -60,7 +60,7 @@ namespace ZenneLin
 
 		public static string GetAppPath()
 		{
-			return Path.GetDirectoryName(Application.ExecutablePath);
+			return AppDomain.CurrentDomain.BaseDirectory;
 		}
 
 		/// <summary>

@@ -1,0 +1,37 @@
+using System.Linq;
+using System.Windows.Forms;
+using WeldaRa;
+using Xunit;
+
+namespace CR_CAM_IF.Tests
+{
+    /// <summary>
+    /// Whole inspections from the main window, against the device stand-ins.
+    /// </summary>
+    public class InspectionRunTests
+    {
+        [Fact]
+        public void StartTestRunsEveryStepAndEndsOkWithItsRecords()
+        {
+            using (Station station = new Station())
+            {
+                Program.clsMng.sequence.Sequence.Inspection_Result_ScanSerialNumber = false;
+                Program.clsMng.sequence.Sequence.Inspection_Result_VisualInspect = false;
+                FormMain form = station.OpenMainWindow();
+
+                Station.Call(form, "btnStartTest_Click", null, null);
+
+                var row = station.SummaryRows().Single();
+                Assert.Equal("OK", row["Mesurement Result"]);
+                Assert.Equal("CRC0000001", row["Serial Number"]);
+                Assert.Equal("0", row["Error Count"]);
+                Assert.Equal("4000", row["Vcell Board"]);
+                Assert.Equal("0", row["IN CheckStain StainNum"]);
+                Assert.Equal("OK", Station.Field<Label>(form, "lblResult").Text);
+                Assert.Equal(1, Program.clsMngApp.application.ExecuteTestCount.OK);
+                Station.waitFor(() => System.IO.File.ReadAllText(station.TesterOutput).Contains("CRC0000001"));
+                Assert.False(System.IO.File.Exists(".\\CR_CAM_IF.testing"));
+            }
+        }
+    }
+}
