@@ -22,9 +22,9 @@ namespace CR_CAM_IF.Tests
         public readonly string Folder;
         public readonly string TesterOutput;
         private readonly string previousFolder = Environment.CurrentDirectory;
-        private readonly Process[] processes;
+        private Process[] processes;
 
-        public Station(string profileJson = "{}", string images = null)
+        public Station(string profileJson = "{}", string images = null, bool withDevices = true)
         {
             Folder = Path.Combine(Path.GetTempPath(), "crcamif-test-" + Guid.NewGuid().ToString("N"));
             foreach (string name in new[] { "Settings", "Master", "Chart", "LimitSample" })
@@ -37,17 +37,21 @@ namespace CR_CAM_IF.Tests
             }
             Environment.CurrentDirectory = Folder;
 
-            Directory.CreateDirectory("/tmp/crcamif");
-            File.WriteAllText(Path.Combine(Folder, "profile.json"), profileJson);
-            TesterOutput = Path.Combine(Folder, "devices.log");
-            processes = new[] { "fr", "irnop", "line" }
-                .Select(link => start("socat", "pty,raw,echo=0,link=/tmp/crcamif/" + link + " pty,raw,echo=0,link=/tmp/crcamif/" + link + ".dev", null))
-                .ToArray();
-            waitFor(() => new[] { "fr", "irnop", "line" }.All(link => File.Exists("/tmp/crcamif/" + link) && File.Exists("/tmp/crcamif/" + link + ".dev")));
-            processes = processes.Concat(new[] { start("python3", string.Format(
-                "\"{0}\" --dut /tmp/crcamif/fr.dev --irnop /tmp/crcamif/irnop.dev --tester /tmp/crcamif/line.dev --images \"{1}\" --profile \"{2}\" --cue-file /tmp/crcamif/cue",
-                Path.Combine(Root, "stubs", "devices.py"), images ?? Path.Combine(Root, "stubs", "images"), Path.Combine(Folder, "profile.json")), TesterOutput) }).ToArray();
-            Thread.Sleep(500);
+            processes = new Process[0];
+            if (withDevices)
+            {
+                Directory.CreateDirectory("/tmp/crcamif");
+                File.WriteAllText(Path.Combine(Folder, "profile.json"), profileJson);
+                TesterOutput = Path.Combine(Folder, "devices.log");
+                processes = new[] { "fr", "irnop", "line" }
+                    .Select(link => start("socat", "pty,raw,echo=0,link=/tmp/crcamif/" + link + " pty,raw,echo=0,link=/tmp/crcamif/" + link + ".dev", null))
+                    .ToArray();
+                waitFor(() => new[] { "fr", "irnop", "line" }.All(link => File.Exists("/tmp/crcamif/" + link) && File.Exists("/tmp/crcamif/" + link + ".dev")));
+                processes = processes.Concat(new[] { start("python3", string.Format(
+                    "\"{0}\" --dut /tmp/crcamif/fr.dev --irnop /tmp/crcamif/irnop.dev --tester /tmp/crcamif/line.dev --images \"{1}\" --profile \"{2}\" --cue-file /tmp/crcamif/cue",
+                    Path.Combine(Root, "stubs", "devices.py"), images ?? Path.Combine(Root, "stubs", "images"), Path.Combine(Folder, "profile.json")), TesterOutput) }).ToArray();
+                Thread.Sleep(500);
+            }
             Program.initialize();
         }
 
