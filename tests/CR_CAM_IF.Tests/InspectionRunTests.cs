@@ -11,6 +11,25 @@ namespace CR_CAM_IF.Tests
     public class InspectionRunTests
     {
         [Fact]
+        public void MainWindowOpensWithItsSettings()
+        {
+            using (Station station = new Station(withDevices: false))
+            {
+                Program.clsMng.sequence.Sequence.Inspection_InterFace_CheckFANG = false;
+                FormMain form = station.OpenMainWindow();
+
+                Assert.Equal("00.grp", Station.Field<Label>(form, "lblGroupFile").Text);
+                Assert.Equal("00.seq", Station.Field<Label>(form, "lblSequenceFile").Text);
+                Assert.Equal(Program.clsMng.parameter.CRC, Station.Field<Label>(form, "lblCRCParameter").Text);
+                Assert.Equal("LINE", Station.Field<Label>(form, "lblTestMode").Text);
+                Assert.Equal("000001", Station.Field<Label>(form, "lblLineNumber").Text);
+                Assert.Equal("SKIP", Station.Field<Label>(form, "lblResult_InterFace_CheckFANG").Text);
+                Assert.True(Station.Field<Button>(form, "btnStartTest").Enabled);
+                Assert.False(Station.Field<Button>(form, "btnTestStop").Enabled);
+            }
+        }
+
+        [Fact]
         public void StartTestRunsEveryStepAndEndsOkWithItsRecords()
         {
             using (Station station = new Station())

@@ -126,6 +126,7 @@ namespace CR_CAM_IF.Tests
                 process.WaitForExit();
             }
             Environment.CurrentDirectory = previousFolder;
+            Directory.Delete(Folder, true);
         }
 
         private static Process start(string file, string arguments, string output)
