@@ -23,6 +23,14 @@ namespace CR_CAM_IF
             CreateHandle();
         }
 
+        // Its handle is older than the main window's, so it is raised once shown to come out
+        // over the main window.
+        protected override void OnVisibleChanged(System.EventArgs e)
+        {
+            base.OnVisibleChanged(e);
+            if (Visible) BeginInvoke((System.Action)BringToFront);
+        }
+
         protected override void OnFormClosing(FormClosingEventArgs e)
         {
             if (!isClosing && e.CloseReason == CloseReason.UserClosing)

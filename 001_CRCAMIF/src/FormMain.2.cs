@@ -603,6 +603,15 @@ namespace CR_CAM_IF
         {
             stopHandlingForRecevingStartInspectionCue();
 
+            // The settings are behind the setting password; a wrong one opens nothing.
+            FormPassword formPassword = new FormPassword();
+            formPassword.ShowDialog();
+            if (!formPassword.IsPasswordOK)
+            {
+                startHandlingForRecevingStartInspectionCue();
+                return;
+            }
+
             Form formSetting = new FormSetting();
             formSetting.ShowDialog();
             updateFormLabelsOfSetupFile();

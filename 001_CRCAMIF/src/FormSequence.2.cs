@@ -284,6 +284,7 @@ namespace CR_CAM_IF
                 setting.Sequence.Inspection_Camera_OR_CheckOpticalAxisGaps = false;
                 setting.Sequence.Inspection_Camera_OR_CheckResolution = false;
                 setting.Sequence.Inspection_Camera_OR_CheckColor = false;
+                setting.Sequence.Inspection_Camera_CalibrateParallax = false;
             }
 
         }

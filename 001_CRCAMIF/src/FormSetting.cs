@@ -860,7 +860,7 @@ namespace CR_CAM_IF
 
             // The baud rate is read from the clone rather than from Program.clsMngApp, unlike the
             // other fields.
-            txtSerialBaudrate.Text = clsMngClone.application.SerialBaudrate.get(0).ToString();
+            txtSerialBaudrate.Text = clsMngClone.application.SerialBaudrate.get(19200).ToString();
 
             btnCancelBack.Visible = false;
         }
@@ -963,9 +963,10 @@ namespace CR_CAM_IF
 
             if (chkLoopSettingEnable.Checked)
             {
-                // Only an empty or exactly "0" count is rejected, and only while looping is
-                // enabled. With looping off, any text is accepted.
-                if ((txtLoopSettingCount.Text.Trim().Length == 0) || (txtLoopSettingCount.Text.Trim() == "0"))
+                // Only a count the Start button can run (a whole number from 1) is accepted, and
+                // only while looping is enabled. With looping off, any text is accepted.
+                int loopCount;
+                if (!int.TryParse(txtLoopSettingCount.Text, out loopCount) || loopCount < 1)
                 {
                     MessageBox.Show("Loop Count is Empty");
                     txtLoopSettingCount.Focus();
