@@ -59,7 +59,7 @@ PROFILE = {
     "headphone_on": 2048,          # level of the channel the DUT plays on
     "headphone_off": 16,           # crosstalk on the other channel
     "cal_data": "1.000000#0.000000#0.000000#0.000000",  # KxEye#KyEye#KxDist#KyDist
-    "capture_files": ["capture1.png", "capture2.png", "capture3.png"],
+    "capture_files": ["capture1.png", "capture2.png", "capture3.png"],  # CAM_Capture1..3 = IN, OL, OR (charts)
 }
 
 RESULT_FIELDS = ["targetId", "testId", "testImgKind", "bytesJustLength", "errorCode", "version",

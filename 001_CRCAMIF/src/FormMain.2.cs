@@ -446,8 +446,14 @@ namespace CR_CAM_IF
                 return;
             }
 
-            // The receiver is stopped and cleared first, so the setup proc's null check lets a
-            // later start build a new one.
+            // The setup proc is waited for first, so the receiver it builds is there to be stopped.
+            if (asyncResultStartHandlingForRecevingStartInspectionCue != null)
+            {
+                asyncResultStartHandlingForRecevingStartInspectionCue.AsyncWaitHandle.WaitOne();
+            }
+
+            // The receiver is stopped and cleared, so the setup proc's null check lets a later
+            // start build a new one.
             if (this.ntdSerialComReceive != null)
             {
                 this.ntdSerialComReceive.stopHandlingForRecevingStartInspectionCue();
@@ -459,8 +465,7 @@ namespace CR_CAM_IF
             }
 
 
-            // EndInvoke blocks until the setup proc has finished. This makes sure no half-started
-            // receiver is left behind before the fields are reset.
+            // EndInvoke ends the setup proc waited for above before the fields are reset.
             if (asyncCall != null && asyncResultStartHandlingForRecevingStartInspectionCue != null)
             {
                 Console.WriteLine("prev asyncCall.EndInvoke(asyncResultStartHandlingForRecevingStartInspectionCue);");

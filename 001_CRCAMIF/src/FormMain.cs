@@ -178,6 +178,7 @@ namespace CR_CAM_IF
                     // in their initial state; it carries no inspection result. The start-cue
                     // handler stopped above is not re-registered on this path.
                     SetScreenTestResult((NtdDefine.TestResult)START_MENU_SHORT_HEIGHT); //ボタンを初期状態にするため。
+                    this.deleteRIDIC();
                     return;
                 }
             }
@@ -205,6 +206,7 @@ namespace CR_CAM_IF
                     Application.DoEvents();
                     //「起動入力Cueの受信ハンドラ」を登録する。
                     this.startHandlingForRecevingStartInspectionCue();
+                    this.deleteRIDIC();
                     return; //検査終了
                 }
                 comIRNOP = new NtdCommunicateIRNOP(Program.clsMngApp.application.ComPortIRNOP.get());
@@ -219,6 +221,7 @@ namespace CR_CAM_IF
                     Application.DoEvents();
                     //「起動入力Cueの受信ハンドラ」を登録する。
                     this.startHandlingForRecevingStartInspectionCue();
+                    this.deleteRIDIC();
                     return;//検査終了
                 }
             }

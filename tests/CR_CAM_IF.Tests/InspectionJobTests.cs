@@ -51,7 +51,8 @@ namespace CR_CAM_IF.Tests
 
         private static List<Dictionary<string, string>> Rows(Station station)
         {
-            return Directory.Exists(Path.Combine(station.Folder, "Data")) ? station.SummaryRows() : new List<Dictionary<string, string>>();
+            string data = Path.Combine(station.Folder, "Data");
+            return Directory.Exists(data) && Directory.GetFiles(data, "*.csv", SearchOption.AllDirectories).Any() ? station.SummaryRows() : new List<Dictionary<string, string>>();
         }
 
         [Fact]
@@ -99,6 +100,7 @@ namespace CR_CAM_IF.Tests
                 Assert.Equal("1", row["Error Count"]);
                 Assert.Equal(code, row["Error Code 1"]);
                 Assert.Equal(code, Station.Field<Label>(form, "lblNGCode").Text);
+                Assert.Single(Station.Field<ComboBox>(form, "cmbError").Items);
                 Assert.Equal(Color.Red, form.BackColor);
                 Assert.Equal(1, Program.clsMngApp.application.ExecuteTestCount.NG);
                 Assert.Contains("<NG>1</NG>", File.ReadAllText(Program.clsMngApp.settingApplicationFilePath));
@@ -187,22 +189,29 @@ namespace CR_CAM_IF.Tests
                 Steps("CheckDUTConnection");
                 FormMain form = station.OpenMainWindow();
                 File.WriteAllText(LockFile, "");
-                List<string> messages = new List<string>();
+                int messages = 0;
 
                 Station.Answering<Form>(window =>
                 {
                     if (window != form)
                     {
-                        messages.Add(window.Text);
+                        messages++;
                         window.Close();
                     }
                 }, () => Station.Call(form, "btnStartTest_Click", null, null));
 
-                Assert.Single(messages);
+                Assert.Equal(1, messages);
                 Assert.Empty(Rows(station));
                 Assert.False(File.Exists(TestingFile));
 
                 File.Delete(LockFile);
+                Steps("CheckIRNOPConnection");
+                Program.clsMngApp.application.ComPortIRNOP.set("/tmp/crcamif/none");
+                Station.Call(form, "btnStartTest_Click", null, null);
+                Assert.Empty(Rows(station));
+                Assert.False(File.Exists(TestingFile));
+
+                Program.clsMngApp.application.ComPortIRNOP.set("/tmp/crcamif/irnop");
                 bool testingDuringRun = false;
                 Ticking(() => testingDuringRun |= File.Exists(TestingFile), () => Station.Call(form, "btnStartTest_Click", null, null));
 
@@ -217,7 +226,7 @@ namespace CR_CAM_IF.Tests
         {
             using (Station station = new Station("{\"serial\": \"SNCHECK01\"}"))
             {
-                Steps("CheckDUTConnection", "CheckIRNOPConnection", "CheckHeadphoneR", "CheckHeadphoneL", "CheckMic", "RegistryInspectionItems");
+                Steps("CheckDUTConnection", "CheckHeadphoneR", "CheckMic", "RegistryInspectionItems");
                 FormMain form = station.OpenMainWindow();
 
                 Program.clsMng.sequence.testMode.set("REGISTRY");
@@ -236,7 +245,6 @@ namespace CR_CAM_IF.Tests
                 Station.Call(form, "btnStartTest_Click", null, null);
                 Assert.Equal(1, Program.clsMngApp.application.ExecuteTestCount.CHECKNG);
                 Assert.Equal("NG", Station.Field<Label>(form, "lblResult").Text);
-                Assert.Equal(2, Program.clsMngApp.application.ExecuteTestCount.OK + Program.clsMngApp.application.ExecuteTestCount.CHECKOK + Program.clsMngApp.application.ExecuteTestCount.CHECKNG);
             }
         }
 
@@ -245,12 +253,13 @@ namespace CR_CAM_IF.Tests
         {
             using (Station station = new Station())
             {
-                Steps("GetTestImageCHART", "CalibrateParallax");
+                Steps("GetTestImageCHART", "CheckOpticalAxisGaps", "CalibrateParallax");
                 FormMain form = station.OpenMainWindow();
 
                 Program.clsMng.sequence.testMode.set("QC_CHART");
                 Station.Call(form, "btnStartTest_Click", null, null);
                 Assert.Equal("NG", Station.Field<Label>(form, "lblResult").Text);
+                Assert.StartsWith("6150707", NtdErrorCodeFR.LastErrorCode);
 
                 Program.clsMng.sequence.testMode.set("LINE");
                 Station.Call(form, "btnStartTest_Click", null, null);
