@@ -22,4 +22,4 @@ python3 "$here/devices.py" --dut /tmp/crcamif/fr.dev --irnop /tmp/crcamif/irnop.
     --cue-file /tmp/crcamif/cue < /dev/null &
 pids+=($!)
 cd "$root/001_CRCAMIF/bin/Debug/net48"
-LD_PRELOAD="$here/ptyshim.so" MONO_IOMAP=all mono CR_CAM_IF.exe
+LD_PRELOAD="$here/ptyshim.so" ALSA_CONFIG_PATH="$here/asound.conf" MONO_IOMAP=all mono CR_CAM_IF.exe

@@ -283,10 +283,16 @@ namespace CR_CAM_IF
             }
             finally
             {
-                smcState.nextState = stateType.InspectionExiting;
-                moveNextState(ref smcState);
-                smcState.nextState = stateType.InspectionEnd;
-                moveNextState(ref smcState);
+                try
+                {
+                    smcState.nextState = stateType.InspectionExiting;
+                    moveNextState(ref smcState);
+                }
+                finally
+                {
+                    smcState.nextState = stateType.InspectionEnd;
+                    moveNextState(ref smcState);
+                }
             }
         }
 

@@ -120,6 +120,11 @@ namespace CR_CAM_IF.Tests
             {
                 form.Close();
             }
+            Program.clsDebug.CloseForm();
+            foreach (TraceListener listener in Trace.Listeners.OfType<FormMain.MyTraceListener>().ToArray())
+            {
+                Trace.Listeners.Remove(listener);
+            }
             foreach (Process process in processes)
             {
                 try { process.Kill(); } catch (InvalidOperationException) { }
