@@ -37,28 +37,10 @@ namespace WeldaRa
             bool isNotReached = IsStopSequence;
             foreach (ResultType result in results.Values)
             {
-                switch (result)
-                {
-                    case ResultType.Doing:
-                    case ResultType.Normal:
-                    case ResultType.TT_OK:
-                    case ResultType.Done:
-                    case ResultType.Skip:
-                        break;
-                    case ResultType.Other:
-                        isNotReached = true;
-                        break;
-                    case ResultType.NG:
-                    case ResultType.Fail:
-                    case ResultType.Violation_specification:
-                    case ResultType.END_NG:
-                    case ResultType.Error:
-                        isNG = true;
-                        break;
-                    default:
-                        isError = true;
-                        break;
-                }
+                NtdDefine.TestResult stepResult = classify(result);
+                isError |= stepResult == NtdDefine.TestResult.ERROR;
+                isNG |= stepResult == NtdDefine.TestResult.NG;
+                isNotReached |= stepResult == NtdDefine.TestResult.STOP;
             }
             if (isError)
             {
@@ -73,6 +55,33 @@ namespace WeldaRa
                 return NtdDefine.TestResult.STOP;
             }
             return NtdDefine.TestResult.OK;
+        }
+
+        /// <summary>
+        /// How one step's result counts: OK (passed, or not run by setting), NG, ERROR (station
+        /// error) or STOP (not reached).
+        /// </summary>
+        public static NtdDefine.TestResult classify(ResultType result)
+        {
+            switch (result)
+            {
+                case ResultType.Doing:
+                case ResultType.Normal:
+                case ResultType.TT_OK:
+                case ResultType.Done:
+                case ResultType.Skip:
+                    return NtdDefine.TestResult.OK;
+                case ResultType.Other:
+                    return NtdDefine.TestResult.STOP;
+                case ResultType.NG:
+                case ResultType.Fail:
+                case ResultType.Violation_specification:
+                case ResultType.END_NG:
+                case ResultType.Error:
+                    return NtdDefine.TestResult.NG;
+                default:
+                    return NtdDefine.TestResult.ERROR;
+            }
         }
     }
 }

@@ -26,27 +26,19 @@ namespace WeldaRa
         public static void WriteResultToResultLabel2(MioDelegateWriteText delegateWriteText, Control owner, Label label, ResultType result, string text)
         {
             Color color;
-            switch (result)
+            switch (NtdSequenceResultManager.classify(result))
             {
-                case ResultType.Doing:
-                case ResultType.Normal:
-                case ResultType.TT_OK:
-                    color = Color.LimeGreen;
+                case NtdDefine.TestResult.OK:
+                    color = (result == ResultType.Done || result == ResultType.Skip) ? Color.Gray : Color.LimeGreen;
                     break;
-                case ResultType.Other:
-                case ResultType.Done:
-                case ResultType.Skip:
-                    color = Color.Gray;
-                    break;
-                case ResultType.NG:
-                case ResultType.Fail:
-                case ResultType.Violation_specification:
-                case ResultType.END_NG:
-                case ResultType.Error:
+                case NtdDefine.TestResult.NG:
                     color = Color.Red;
                     break;
-                default:
+                case NtdDefine.TestResult.ERROR:
                     color = Color.Orange;
+                    break;
+                default:
+                    color = Color.Gray;
                     break;
             }
             delegateWriteText.setBackGroundColor(color, owner, label);
