@@ -256,14 +256,7 @@ namespace CR_CAM_IF
             if (application.ClearSetting == SettingApplicationCR_CAM_IF.CLEAR_SETTING.CLEAR_WHEN_CHANGE_SEQ_FILE
             && previousSequenceFile != Program.clsMng.sequence.fileName)
             {
-                application.ExecuteTestCount.TOTAL = 0;
-                application.ExecuteTestCount.OK = 0;
-                application.ExecuteTestCount.HAND_OK = 0;
-                application.ExecuteTestCount.NG = 0;
-                application.ExecuteTestCount.STOP = 0;
-                application.ExecuteTestCount.ERROR = 0;
-                application.ExecuteTestCount.CHECKOK = 0;
-                application.ExecuteTestCount.CHECKNG = 0;
+                application.ExecuteTestCount = new SettingApplicationCR_CAM_IF.TestCount();
             }
             application.CRC = application.calcCrc();
             Program.clsMngApp.write<SettingApplicationCR_CAM_IF>(Program.clsMngApp.settingApplicationFilePath, application);
