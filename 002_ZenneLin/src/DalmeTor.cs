@@ -644,9 +644,11 @@ namespace ZenneLin
 		public static Bitmap iplImagePtrToBitmap(IntPtr iplImagePtr)
 		{
 			IplImage iplImage = iplImagePtrToStructure(iplImagePtr);
-			// The pixels are copied out of the native buffer (libgdiplus misreads a Bitmap laid
-			// over a 24 bpp buffer); refreshBitmap copies them again while the IplImage lives.
-			Bitmap retBitmap = new Bitmap(iplImage.width, iplImage.height, getPixelFormat(iplImage));
+			// The pixels are copied out of the native buffer; refreshBitmap copies them again while
+			// the IplImage lives. A 3-channel image gets a 32 bpp Bitmap: libgdiplus repaints a
+			// 24 bpp one in a PictureBox only where an expose uncovers it.
+			PixelFormat pixelFormat = getPixelFormat(iplImage);
+			Bitmap retBitmap = new Bitmap(iplImage.width, iplImage.height, pixelFormat == PixelFormat.Format24bppRgb ? PixelFormat.Format32bppArgb : pixelFormat);
 			copyPixels(iplImage, retBitmap);
 			bitmapSources.Add(retBitmap, iplImagePtr);
 
@@ -679,11 +681,12 @@ namespace ZenneLin
 		}
 
 		/// <summary>
-		/// Copies the rows of the image (widthStep is its row stride) into the Bitmap.
+		/// Copies the rows of the image (widthStep is its row stride) into the Bitmap, locked in the
+		/// image's own pixel format.
 		/// </summary>
 		private static void copyPixels(IplImage iplImage, Bitmap bitmap)
 		{
-			BitmapData bitmapData = bitmap.LockBits(new Rectangle(0, 0, iplImage.width, iplImage.height), ImageLockMode.WriteOnly, bitmap.PixelFormat);
+			BitmapData bitmapData = bitmap.LockBits(new Rectangle(0, 0, iplImage.width, iplImage.height), ImageLockMode.WriteOnly, getPixelFormat(iplImage));
 			byte[] row = new byte[Math.Min(iplImage.widthStep, bitmapData.Stride)];
 			for (int y = 0; y < iplImage.height; y++)
 			{
