@@ -4,6 +4,7 @@
 # line tester) and runs the program under Mono from its build folder, with the pty shim preloaded.
 # A start cue from the line tester: touch /tmp/crcamif/cue
 # Images served as camera pictures: $CRCAMIF_IMAGES (default stubs/images).
+# Unit profile for devices.py: $CRCAMIF_PROFILE, a JSON file (e.g. stubs/white-profile.json).
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
@@ -19,7 +20,7 @@ done
 sleep 1
 python3 "$here/devices.py" --dut /tmp/crcamif/fr.dev --irnop /tmp/crcamif/irnop.dev \
     --tester /tmp/crcamif/line.dev --images "${CRCAMIF_IMAGES:-$here/images}" \
-    --cue-file /tmp/crcamif/cue < /dev/null &
+    --cue-file /tmp/crcamif/cue ${CRCAMIF_PROFILE:+--profile "$CRCAMIF_PROFILE"} < /dev/null &
 pids+=($!)
 cd "$root/001_CRCAMIF/bin/Debug/net48"
 LD_PRELOAD="$here/ptyshim.so" ALSA_CONFIG_PATH="$here/asound.conf" MONO_IOMAP=all mono CR_CAM_IF.exe
