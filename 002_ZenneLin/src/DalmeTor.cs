@@ -871,6 +871,9 @@ namespace ZenneLin
 			}
 
 			Bitmap retBitmap = iplImagePtrToBitmap(iplImagePtr);
+			// A snapshot of this stage: the image is changed or released after it, so
+			// refreshBitmap must not copy from it again.
+			bitmapSources.Remove(retBitmap);
 			pictureBox.Image = retBitmap;
 			pictureBox.Refresh();
 			if (sleeptime > 0)
@@ -906,12 +909,13 @@ namespace ZenneLin
 			stainsResult = new List<FindStainResult>();
 
             // The clone is the working image for every later stage. It is released after the
-            // sweep, but not on the early error returns.
+            // sweep, and on the early error returns.
             IntPtr imageMapping = cvCloneImage(src);
             CvPoint gammaCenter = new CvPoint();
             iRes = cv_FindGammaCenter(src, ref gammaCenter);
             if (iRes < 0)
             {
+                cvReleaseImage(ref imageMapping);
                 return iRes;
             }
             iRes = cv_GammaGradation(
@@ -919,6 +923,7 @@ namespace ZenneLin
                 destGamma, gammaCenter);
 			if (iRes < 0)
 			{
+				cvReleaseImage(ref imageMapping);
 				return iRes;
 			}
 
@@ -951,10 +956,14 @@ namespace ZenneLin
 				int find_contour_num = 0;
 				IntPtr ptr = IntPtr.Zero;
 				iRes = findStainMain(imageThresh, imageMain, ref ptr, ref find_contour_num);
-				// Returns from inside the sweep on a native failure. imageThresh, imageMain and
-				// imageMapping are not released on this path.
+				// Returns from inside the sweep on a native failure, releasing what this pass and
+				// the sweep hold.
 				if (iRes < 0)
 				{
+					releaseFindStainResult(ref ptr);
+					cvReleaseImage(ref imageThresh);
+					cvReleaseImage(ref imageMain);
+					cvReleaseImage(ref imageMapping);
 					return iRes;
 				}
 				{
@@ -1334,9 +1343,10 @@ namespace ZenneLin
 
 		/// <summary>
 		/// Searches chessboard corners inside the area bounded by four matched markers, trying hue
-		/// windows between the given red/green and skyblue/blue hues. Returns -1 on a zero source
-		/// or a non-positive split or corner count, before anything is allocated. On success it
-		/// returns the positive finder result, with cornersResult and cornerCount set.
+		/// windows between the given red/green and skyblue/blue hues. Returns -1 on a zero source,
+		/// a non-positive split or corner count, or a failed marker match, before anything is
+		/// allocated. On success it returns the positive finder result, with cornersResult and
+		/// cornerCount set.
 		/// </summary>
 		public static int findChessboardCornersForCalibrateParallax(IntPtr iplImagePtrSrc, IntPtr[] iplImagePtrTemp,
 			float hue_red, float hue_green, float hue_skyblue, float hue_blue, int hue_split_num,
@@ -1369,6 +1379,7 @@ namespace ZenneLin
 			if (patternsMatching(iplImagePtrSrc, iplImagePtrTemp, out pmr) < 0)
 			{
 				MessageBox.Show("Failed to patternsMatching. 4 corners.");
+				return -1;
 			}
 
 			// 色抽出画像用
@@ -1557,6 +1568,7 @@ namespace ZenneLin
 			if (patternsMatching(iplImagePtrSrc, iplImagePtrTemp, out pmr) < 0)
 			{
 				MessageBox.Show("Failed to patternsMatching. 4 corners.");
+				return -1;
 			}
 
 			// 色抽出画像用

@@ -167,6 +167,17 @@ namespace CR_CAM_IF.Tests
             IntPtr[] templates = { W.cvCreateImage(W.cvSize(30, 10), 8, 3) };
             W.PatternsMatchingResult[] results;
             Assert.True(W.patternsMatching(image, templates, out results) < 0);
+
+            // Corner searches whose marker match fails say so and return no corners.
+            IntPtr corners = IntPtr.Zero;
+            int count = 0;
+            int messages = 0;
+            Station.Answering<System.Windows.Forms.Form>(f => { messages++; f.Close(); }, () =>
+            {
+                Assert.Equal(-1, W.findChessboardCornersForCalibrateParallax(image, templates, 0, 60, 90, 120, 4, 0, 1, 7, 4, ref corners, ref count));
+                Assert.Equal(-1, W.findChessboardCornersForCalibrateParallax2(image, image, templates, 7, 4, ref corners, ref count, 0));
+            });
+            Assert.Equal(2, messages);
             W.cvReleaseImage(ref templates[0]);
             W.cvReleaseImage(ref image);
         }
