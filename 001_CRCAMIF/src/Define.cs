@@ -790,8 +790,8 @@ namespace CR_CAM_IF
         #endregion
 
         #region マニュアル点検
-        public const int ERROR_LOCATION_INSPECTION_RESULT_VISUALINSPECT = 105;
-        public const int ERROR_LOCATION_INSPECTION_RESULT_WRITEINSPECTIONLOGOKNG = 106;
+        public const int ERROR_LOCATION_INSPECTION_RESULT_VISUALINSPECT = 107;
+        public const int ERROR_LOCATION_INSPECTION_RESULT_WRITEINSPECTIONLOGOKNG = 108;
         #endregion
         #endregion
 

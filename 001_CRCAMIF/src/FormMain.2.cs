@@ -528,9 +528,11 @@ namespace CR_CAM_IF
             pano.SetPixel(0, pano.Height - 1, this.BackColor);
             pano.SetPixel(1, pano.Height - 1, this.BackColor);
             pano.SetPixel(0, pano.Height - 2, this.BackColor);
+            pnlMessage.BackgroundImage?.Dispose();
             pnlMessage.BackgroundImage = pano; 
 
-            // A new bitmap is built on every call and replaces the previous background image.
+            // A new bitmap is built on every call and replaces the previous background image,
+            // which is disposed.
             pano = new Bitmap(pnlTestButton.Width, pnlTestButton.Height);
             pano.SetPixel(pano.Width - 1, 0, this.BackColor);
             pano.SetPixel(pano.Width - 2, 0, this.BackColor);
@@ -538,6 +540,7 @@ namespace CR_CAM_IF
             pano.SetPixel(pano.Width - 1, pano.Height - 1, this.BackColor);
             pano.SetPixel(pano.Width - 2, pano.Height - 1, this.BackColor);
             pano.SetPixel(pano.Width - 1, pano.Height - 2, this.BackColor);
+            pnlTestButton.BackgroundImage?.Dispose();
             pnlTestButton.BackgroundImage = pano;
         }
 

@@ -20,6 +20,7 @@ namespace CR_CAM_IF
             // in it.
             FormVisualInspect f = new FormVisualInspect(inspectProperty, visualInspectionResults);
             f.ShowDialog();
+            f.Dispose();
         }
 
         /// <summary>
@@ -175,9 +176,10 @@ namespace CR_CAM_IF
                 {
                     Program.clsLogger.WriteWithDateTime("Failed open com port for communicate Serial." + System.Environment.NewLine);
                     // START_MENU_SHORT_HEIGHT is cast to a TestResult only to put the buttons back
-                    // in their initial state; it carries no inspection result. The start-cue
-                    // handler stopped above is not re-registered on this path.
+                    // in their initial state; it carries no inspection result.
                     SetScreenTestResult((NtdDefine.TestResult)START_MENU_SHORT_HEIGHT); //ボタンを初期状態にするため。
+                    //「起動入力Cueの受信ハンドラ」を登録する。
+                    this.startHandlingForRecevingStartInspectionCue();
                     this.deleteRIDIC();
                     return;
                 }

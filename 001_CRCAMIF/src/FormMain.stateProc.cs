@@ -1130,9 +1130,7 @@ namespace CR_CAM_IF
 			{
 				// シーケンスを実行
 				clsInspectionResultWriteInspectionLogOKNG seq = new clsInspectionResultWriteInspectionLogOKNG();
-				// This step uses ErrorLocation 106, the same code as the start-of-inspection log
-				// step.
-				seq.ErrorLocation = 106;
+				seq.ErrorLocation = 108;
 				seq.sequenceTitle							= this.lblTitle_Result_WriteInspectionLogOKNG.Text.Replace("\r\n", " ");
                 seq.ownControl = this;
                 seq.Logger = Program.clsLogger;
@@ -1235,7 +1233,7 @@ namespace CR_CAM_IF
 				case stateType.Inspection_Result_VisualInspect:
 					{
 						// シーケンスを実行
-						Program.clsLogger.WriteWithDateTime( NtdUtility.createSeqTitle( this.lblTitle_Result_VisualInspect.Text.Replace("\r\n", " "), 105 ) + Environment.NewLine );
+						Program.clsLogger.WriteWithDateTime( NtdUtility.createSeqTitle( this.lblTitle_Result_VisualInspect.Text.Replace("\r\n", " "), 107 ) + Environment.NewLine );
 						if( Program.clsMng.sequence.Sequence.Inspection_Result_VisualInspect )
 						{
 							ShowModalWindowAtMainThreadDelegate showModalWindowAtMainThreadDelegate		= new ShowModalWindowAtMainThreadDelegate( showModalWindowAtMainThread );

@@ -65,9 +65,7 @@ namespace CR_CAM_IF
             settingApplicationPath   = settingBasePath + "\\" + ConfigurationSettings.AppSettings["PathSettings.ApplicationDirName"];
             if ( ! MioUtility.isExistFolder( settingApplicationPath, clsLogger ) )
             {
-                // The message prefixes the base path to settingApplicationPath, which already
-                // holds it, so the shown path names the base directory twice.
-                MessageBox.Show( settingBasePath + "\\" + settingApplicationPath + " NOT FOUND" );
+                MessageBox.Show( settingApplicationPath + " NOT FOUND" );
                 System.Environment.Exit(1);
             }
             //

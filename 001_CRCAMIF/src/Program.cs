@@ -519,14 +519,14 @@ namespace CR_CAM_IF
                 strLine = strLine.Substring(1, strLine.Length - 1);
             }
 
-            StreamWriter sw;
             try
             {
                 // The true argument opens the file for appending, so earlier rows from the same
                 // day are kept. The header, if any, and the row are written in one call.
-                sw = new StreamWriter(OutputFile, true);
-                sw.WriteLine(strHeader + strLine);
-                sw.Close();
+                using (StreamWriter sw = new StreamWriter(OutputFile, true))
+                {
+                    sw.WriteLine(strHeader + strLine);
+                }
             }
             catch (IOException ex)
             {
@@ -583,8 +583,9 @@ namespace CR_CAM_IF
             try
             {
                 // The ??? wildcard needs three characters before ".log", which keeps the last
-                // seven characters in the form "NNN.log".
-                string[] strFileWild = System.IO.Directory.GetFiles(strOutputPath, strRet + "*_???.log");
+                // seven characters in the form "NNN.log". Nothing else may follow the prefix, so
+                // the logs of another serial or mode never give the number.
+                string[] strFileWild = System.IO.Directory.GetFiles(strOutputPath, strRet + "_???.log");
                 if (strFileWild.Length == 0)
                 {
                     strRet += "_000";
@@ -640,13 +641,12 @@ namespace CR_CAM_IF
 
             strHeader = strHeader + Environment.NewLine + strContents;
 
-            StreamWriter sw;
-
             // No handler here, unlike the summary writer. An I/O error goes up to WriteTestLog's
             // caller.
-            sw = new StreamWriter(OutputFile, true);
-            sw.Write(strHeader);
-            sw.Close();
+            using (StreamWriter sw = new StreamWriter(OutputFile, true))
+            {
+                sw.Write(strHeader);
+            }
         }
 
         /// <summary>

@@ -815,6 +815,7 @@ namespace CR_CAM_IF
                 p, s, q);
 
             cpfrm.ShowDialog();
+            cpfrm.Dispose();
         }
 
         // 赤十字の位置チェック

@@ -278,6 +278,7 @@ namespace CR_CAM_IF
                 visualInspectionResults[imageIndex] = Define.VisualInspectionState.HAND_OK;
                 sequenceResult = ResultType.OK;
             }
+            formVisualJudgement.Dispose();
         }
 
         private delegate void ShowModalWindowAtMainThreadDelegate();

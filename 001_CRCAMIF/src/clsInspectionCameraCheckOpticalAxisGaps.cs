@@ -512,6 +512,7 @@ namespace CR_CAM_IF
                 visualInspectionResults[imageIndex] = Define.VisualInspectionState.HAND_OK;
                 sequenceResult = ResultType.GOING;
             }
+            formVisualJudgement.Dispose();
         }
     }
 }

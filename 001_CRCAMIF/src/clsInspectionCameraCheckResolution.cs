@@ -272,7 +272,7 @@ namespace CR_CAM_IF
                     else if (imageIndex == 4)
                         NtdErrorCodeFR.SequenceError(22, 2, 0, 0, ngDescription);
                     else if (imageIndex == 5)
-                        NtdErrorCodeFR.SequenceError(32, 3, 0, 0, ngDescription);
+                        NtdErrorCodeFR.SequenceError(32, 2, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
                     resultString = "TC " + topCenterPercent.ToString("0.0000") + "%";
@@ -393,6 +393,7 @@ namespace CR_CAM_IF
                 // that reads sequenceResult afterwards.
                 sequenceResult = ResultType.Doing;
             }
+            formVisualJudgement.Dispose();
         }
         private delegate void ShowModalWindowAtMainThreadDelegate(string limitSampleImagePath);
     }

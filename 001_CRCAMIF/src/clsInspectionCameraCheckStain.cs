@@ -100,8 +100,8 @@ namespace CR_CAM_IF
             {
                 IntPtr dest = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), 8, 1);
                 MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], dest, MioOpenCVWrapper.cvCvtColorCode.BGR2GRAY);
-                // A negative return only shows a message box and does not change sequenceResult,
-                // so the code after it still runs with whatever results holds.
+                // A negative return means the search did not finish, so its empty results prove
+                // nothing: a Fault, like an image that cannot be checked.
                 if (MioOpenCVWrapper.findStainAuto(
                     dest, out results, Inspection_Camera_CheckStain_SrcGamma
                     , Inspection_Camera_CheckStain_RaduisStepMaxCount, Inspection_Camera_CheckStain_DestGamma, Inspection_Camera_CheckStain_BlurSize
@@ -109,6 +109,7 @@ namespace CR_CAM_IF
                     ) < 0)
                 {
                     MessageBox.Show("Failed to findStainAuto.");
+                    sequenceResult = ResultType.Fault;
                 }
 
                 // Stains are drawn on the destination image, which picWhite shows, so the source
@@ -125,7 +126,7 @@ namespace CR_CAM_IF
             if (sequenceResult == ResultType.Pass)
             {
                 // results is read only inside this Pass branch, where the stain search above has
-                // always run.
+                // run to its end.
                 detailResult = "stain:" + results.Count;
 
                 //StainResult結果束ね
@@ -281,6 +282,7 @@ namespace CR_CAM_IF
                 this.visualInspectionResults[imageIndex] = Define.VisualInspectionState.HAND_OK;
                 sequenceResult = ResultType.Pass;
             }
+            formVisualJudgement.Dispose();
         }
 
         //UI制御用のデリゲートメソッドの宣言

@@ -240,13 +240,12 @@ namespace CR_CAM_IF
             // The received bytes are decoded whatever their format and always re-encoded as PNG.
             // The target folder is not created here.
             ImageConverter converter = new ImageConverter();
-            Image image = (Image)converter.ConvertFrom(bmpData);
-            Bitmap bitmap = new Bitmap(image);
+            using (Image image = (Image)converter.ConvertFrom(bmpData))
+            using (Bitmap bitmap = new Bitmap(image))
             using (System.IO.FileStream stream = new System.IO.FileStream(strSaveDirName + "\\" + strSaveFilePath, System.IO.FileMode.Create))
             {
                 bitmap.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
             }
-            bitmap.Dispose();
         }
 
         /// <summary>

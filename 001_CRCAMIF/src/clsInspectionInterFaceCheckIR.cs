@@ -204,9 +204,9 @@ namespace CR_CAM_IF
                             }
                         }
                     }
-                    // This is also reached after an Error from the loop, so the Error is replaced
-                    // by NG and a second error code is raised.
-                    if (!IsGetDataLenPlus)
+                    // Only a loop that ended still Good without data is NG; an Error from the
+                    // loop keeps its own result and error code.
+                    if (!IsGetDataLenPlus && sequenceResult == ResultType.Good)
                     {
                         sequenceResult = ResultType.NG;
                         NtdErrorCodeFR.SequenceError(47,

@@ -137,7 +137,7 @@ namespace CR_CAM_IF
                 IAsyncResult ar = ownControl.BeginInvoke(d, null);
 
                 // If the UI thread has not yet run the sound command, this check may still see
-                // Pass even when the sound command fails.
+                // Pass even when the sound command fails; its result is taken after EndInvoke.
                 if (sequenceResult == ResultType.Pass)
                 {
                     NtdFR.F2USBCommand c = new NtdFR.F2USBCommand(NtdDefine.EnumFRCommand.IF_MicSamplingSignal, "");
@@ -217,6 +217,10 @@ namespace CR_CAM_IF
                 // Waits for the sound command to finish before the key test, even when sampling
                 // failed. This keeps the next IRNOP commands from overlapping it.
                 ownControl.EndInvoke(ar);
+                if (sequenceResult == ResultType.Pass)
+                {
+                    this.sequenceResult = soundMicrophoneResult;
+                }
             }
 
             // IF_RemoteKeyTest
@@ -322,8 +326,11 @@ namespace CR_CAM_IF
 
         private delegate void SOUND_MICROPHONEDelegate();
         /// <summary>
-        /// Runs on the UI thread through BeginInvoke. It writes sequenceResult from that thread
-        /// while Do is still running on its own thread.
+        /// The sound command's result, written on the UI thread; Do takes it over after EndInvoke.
+        /// </summary>
+        private ResultType soundMicrophoneResult = ResultType.Pass;
+        /// <summary>
+        /// Runs on the UI thread through BeginInvoke while Do is still running on its own thread.
         /// </summary>
         private void SOUND_MICROPHONEProc()
         {
@@ -332,7 +339,7 @@ namespace CR_CAM_IF
                 NtdDefine.CommunicationResult comRes = comIRNOP.SendCommandWithRetry(NtdDefine.EnumIRNOPCommand.SOUND_MICROPHONE_ON, "");
                 if (!comRes.totalResult)
                 {
-                    this.sequenceResult = (comRes.RSC == NtdDefine.EnumResultStatusCode.NG) ? ResultType.NG : ResultType.Fail;
+                    this.soundMicrophoneResult = (comRes.RSC == NtdDefine.EnumResultStatusCode.NG) ? ResultType.NG : ResultType.Fail;
                     NtdErrorCodeFR.SequenceError(46, 8, 0, comRes.responseArgument, "RSC = " + comRes.RSC);
                 }
             }

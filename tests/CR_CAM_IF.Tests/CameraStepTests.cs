@@ -82,7 +82,7 @@ namespace CR_CAM_IF.Tests
                 Enum last = null;
                 foreach (string name in states)
                 {
-                    Enum state = (Enum)Enum.Parse(typeof(FormMain).GetNestedType("stateType", BindingFlags.NonPublic), name);
+                    Enum state = stateOf(name);
                     last = state;
                     Exception error = null;
                     bool done = false;
@@ -100,6 +100,21 @@ namespace CR_CAM_IF.Tests
                     }
                 }
                 return results[last];
+            }
+
+            /// <summary>
+            /// Runs one state on this (the UI) thread, where a message box it shows is answered.
+            /// </summary>
+            public ResultType RunHere(string name)
+            {
+                Enum state = stateOf(name);
+                Station.Call(Form, "stateProc", state);
+                return results[state];
+            }
+
+            private static Enum stateOf(string name)
+            {
+                return (Enum)Enum.Parse(typeof(FormMain).GetNestedType("stateType", BindingFlags.NonPublic), name);
             }
 
             private void set(string field, object value)
@@ -166,6 +181,13 @@ namespace CR_CAM_IF.Tests
                 Assert.Equal("1", bench["IN CheckStain StainNum"]);
                 Assert.Equal("61303000", NtdErrorCodeFR.LastErrorCode);
                 Assert.Equal(Define.VisualInspectionState.AUTO_NG, bench.Visual(0));
+
+                // A stain search that cannot run (no gamma steps) finds nothing and proves nothing.
+                Program.clsMng.parameter.Inspection_Camera_IN_CheckStain_RaduisStepMaxCount.set(0);
+                int messages = 0;
+                Station.Answering<Form>(f => { if (f != bench.Form) { messages++; f.Close(); } }, () => result = bench.RunHere("Inspection_Camera_IN_CheckStain"));
+                Assert.Equal(1, messages);
+                Assert.Equal(ResultType.Fault, result);
             }
         }
 

@@ -129,6 +129,12 @@ namespace CR_CAM_IF.Tests
 
                 Assert.All(Rows(station), row => Assert.Equal("OK", row["Mesurement Result"]));
                 Assert.Equal(2, Program.clsMngApp.application.ExecuteTestCount.OK);
+
+                // A start refused for want of a serial port leaves the cue handler registered.
+                Program.clsMngApp.application.ComPortSerial.set("");
+                Station.Call(form, "btnStartTest_Click", null, null);
+                Assert.Equal(2, Rows(station).Count);
+                Assert.NotNull(Station.Field<IAsyncResult>(form, "asyncResultStartHandlingForRecevingStartInspectionCue"));
             }
         }
 

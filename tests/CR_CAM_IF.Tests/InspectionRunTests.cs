@@ -87,7 +87,7 @@ namespace CR_CAM_IF.Tests
                 Assert.Equal("AO", row["VI Chart OR"]);
                 Assert.Equal("NG", row["Mesurement Result"]);
                 Assert.Equal("61303000", row["Error Code 1"]);
-                Assert.Equal("61105000", row["Error Code 2"]);
+                Assert.Equal("61107000", row["Error Code 2"]);
                 Assert.Equal(1, Program.clsMngApp.application.ExecuteTestCount.HAND_OK);
                 Assert.Equal(Define.COLOR_HAND_OK, Station.Field<Label>(form, "lblResult_Camera_IN_CheckStain").BackColor);
             }
