@@ -88,7 +88,7 @@ namespace CR_CAM_IF
                 IntPtr convertedImage = MioOpenCVWrapper.cvCloneImage(inspectProperty.iplImagePtrSrc[imageIndex]);
                 // Hue is measured on the rotated copy, so the patch coordinates apply in the
                 // aligned frame.
-                MioOpenCVWrapper.cvCvtColor(rotationImageSrc, convertedImage, MioOpenCVWrapper.cvCvtColorCode.BGR2HSV);
+                MioOpenCVWrapper.cvCvtColor(rotationImageSrc, convertedImage, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2HSV);
                 //
                 hue_ave_red = MioOpenCVWrapper.getHueInHSV2(convertedImage, ref_left_red, ref_top_red, ref_side_red, ref_side_red, Convert.ToInt32(ConfigurationSettings.AppSettings["hue_zero_red"]) );
                 hue_ave_green = MioOpenCVWrapper.getHueInHSV2(convertedImage, ref_left_green, ref_top_green, ref_side_green, ref_side_green, Convert.ToInt32(ConfigurationSettings.AppSettings["hue_zero_green"]) );
@@ -97,7 +97,7 @@ namespace CR_CAM_IF
                 MioOpenCVWrapper.cvReleaseImage(ref convertedImage);
                 MioOpenCVWrapper.cvReleaseImage(ref rotationImageSrc);
                 MioOpenCVWrapper.CvFont font = new MioOpenCVWrapper.CvFont();
-                MioOpenCVWrapper.cvInitFont(ref font, (int)MioOpenCVWrapper.cvFontList.plain, 0.8, 0.8, 0.0, 1, 8);
+                MioOpenCVWrapper.cvInitFont(ref font, MioOpenCVWrapper.CV_FONT_HERSHEY_PLAIN, 0.8, 0.8, 0.0, 1, 8);
                 //
                 MioOpenCVWrapper.cvPutText(inspectProperty.iplImagePtrDest[imageIndex], "r", MioOpenCVWrapper.cvPoint(ref_left_red, ref_top_red), ref font, MioOpenCVWrapper.CV_RGB(100, 100, 100));
                 MioOpenCVWrapper.cvRectangle(inspectProperty.iplImagePtrDest[imageIndex], MioOpenCVWrapper.cvPoint(ref_left_red, ref_top_red), MioOpenCVWrapper.cvPoint(ref_left_red + ref_side_red, ref_top_red + ref_side_red), MioOpenCVWrapper.CV_RGB(100, 100, 100), 1, 8, 0);

@@ -78,8 +78,8 @@ namespace CR_CAM_IF
                 IntPtr inputImage = IntPtr.Zero;
                 // The 8-bit single-channel grey image is stored in inspectProperty at this index,
                 // so it is kept after this method returns.
-                inputImage = inspectProperty.iplImagePtrCheckResolutionResult[imageIndex] = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), 8, 1); //フォーマットを1チャンネルに変更。
-                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], inputImage, MioOpenCVWrapper.cvCvtColorCode.BgrToGray);
+                inputImage = inspectProperty.iplImagePtrCheckResolutionResult[imageIndex] = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), MioOpenCVWrapper.IPL_DEPTH_8U, 1); //フォーマットを1チャンネルに変更。
+                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], inputImage, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2GRAY);
 
                 //入力画像はすでに回転補正されているが、抽出X軸線はすでに回転されているので、再度回転させて、抽出位置が補正されるようにする。白色領域偏差の波及を防ぐ。
                 MioOpenCVWrapper.imageRotation(inputImage, inputImage, inspectProperty.diffThetaAve[imageIndex], MioOpenCVWrapper.cnvCP2CPF(inspectProperty.intersection[imageIndex]));
@@ -87,14 +87,14 @@ namespace CR_CAM_IF
                 // Laplacian output can be negative or above 255, so it needs a 16-bit signed
                 // scratch image. ConvertScaleAbs then folds it back into the 8-bit image as
                 // absolute values.
-                IntPtr tmpImageForLaplacian = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inputImage), unchecked((int)0x80000010), 1); //IPL_DEPTH_16S
+                IntPtr tmpImageForLaplacian = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inputImage), MioOpenCVWrapper.IPL_DEPTH_16S, 1);
 
                 MioOpenCVWrapper.cvLaplace(inputImage, tmpImageForLaplacian, 3);
                 MioOpenCVWrapper.cvConvertScaleAbs(tmpImageForLaplacian, inputImage, 1, 0);
                 MioOpenCVWrapper.cvReleaseImage(ref tmpImageForLaplacian);
                 // Pixels above Binlevel become 255 and the rest 0, so white means edge. Raising
                 // Binlevel lowers every region's percentage.
-                MioOpenCVWrapper.cvThreshold(inputImage, inputImage, Inspection_Camera_CheckResolution_Binlevel, 255, MioOpenCVWrapper.cvThresholdType.Binary.GetHashCode());
+                MioOpenCVWrapper.cvThreshold(inputImage, inputImage, Inspection_Camera_CheckResolution_Binlevel, 255, (int)MioOpenCVWrapper.cvThresholdType.CV_THRESH_BINARY);
 
                 // Anchor centres are rotated by the negative average angle around the intersection
                 // so that they match the rotated image. As used below, 0 is top-left, 1

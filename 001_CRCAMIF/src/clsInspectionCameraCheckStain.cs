@@ -64,10 +64,10 @@ namespace CR_CAM_IF
 
 
                 //露光Check
-                IntPtr chk = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), 8, 1);
+                IntPtr chk = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), MioOpenCVWrapper.IPL_DEPTH_8U, 1);
 
                 //グレースケール
-                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], chk, MioOpenCVWrapper.cvCvtColorCode.BGR2GRAY);
+                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], chk, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2GRAY);
 
                 int brightnessAve = 0;
                 MioOpenCVWrapper.getBrightnessAve(chk, ref brightnessAve);
@@ -98,8 +98,8 @@ namespace CR_CAM_IF
 
             if (sequenceResult == ResultType.Pass)
             {
-                IntPtr dest = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), 8, 1);
-                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], dest, MioOpenCVWrapper.cvCvtColorCode.BGR2GRAY);
+                IntPtr dest = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), MioOpenCVWrapper.IPL_DEPTH_8U, 1);
+                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], dest, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2GRAY);
                 // A negative return means the search did not finish, so its empty results prove
                 // nothing: a Fault, like an image that cannot be checked.
                 if (MioOpenCVWrapper.findStainAuto(
@@ -181,8 +181,8 @@ namespace CR_CAM_IF
                 int callBackSmapling = Program.clsMng.parameter.Inspection_Camera_CheckStain_CheckImageEdgeBrightness_SamplingEdgePixel.get(0);
                 int callBackThreshold = Program.clsMng.parameter.Inspection_Camera_CheckStain_CheckImageEdgeBrightness_BrightnessAverageThreshold.get(0);
                 //グレースケール変換
-                IntPtr iplImageGray = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), 8, 1);
-                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], iplImageGray, MioOpenCVWrapper.cvCvtColorCode.BGR2GRAY);
+                IntPtr iplImageGray = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), MioOpenCVWrapper.IPL_DEPTH_8U, 1);
+                MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], iplImageGray, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2GRAY);
 
                 int right = 0, left = 0, top = 0, bottom = 0;
                 int difference_vertical = 0, difference_horizon = 0;

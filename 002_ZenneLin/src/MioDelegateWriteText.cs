@@ -35,7 +35,7 @@ namespace ZenneLin
 
 		public void refresh(Control owner, PictureBox target)
 		{
-			run(owner, delegate { DalmeTor.refreshBitmap(target.Image as Bitmap); target.Refresh(); });
+			run(owner, delegate { MioOpenCVWrapper.refreshBitmap(target.Image as Bitmap); target.Refresh(); });
 		}
 	}
 }

@@ -1,5 +1,5 @@
 // A stand-in for the missing native image library CalteviaOpenCV.dll, written over OpenCV 4.6.
-// It exports the entry points that ZenneLin.DalmeTor reaches through [DllImport("CalteviaOpenCV.dll")]
+// It exports the entry points that ZenneLin.MioOpenCVWrapper reaches through [DllImport("CalteviaOpenCV.dll")]
 // (Mono loads it as libCalteviaOpenCV.so next to ZenneLin.dll). Image handles are IplImage* made
 // here and released by _cvReleaseImage. Arrays handed to managed code (corners, stain results)
 // come from calloc and are freed by _cvFree or _releaseFindStainResult. No C++ exception leaves an
@@ -493,14 +493,14 @@ API int _cv_FindGammaCenter(const CvArr* src_img, CvPoint* gammaCenter)
 }
 
 // γ補正。中心側折れ線近似: the radius from gammaCenter to the farthest corner is split into
-// raduisStepMaxCount rings; ring k uses a gamma stepped linearly from gamma (centre) to destGamma
+// radiusStepMaxCount rings; ring k uses a gamma stepped linearly from gamma (centre) to destGamma
 // (outermost), out = 255 (in / 255)^(1 / γk).
-API int _cv_GammaGradation(const CvArr* src, CvArr* dst, double gamma, int raduisStepMaxCount, double destGamma, CvPoint gammaCenter)
+API int _cv_GammaGradation(const CvArr* src, CvArr* dst, double gamma, int radiusStepMaxCount, double destGamma, CvPoint gammaCenter)
 {
 	try
 	{
 		Mat s = M(src), d = M(dst);
-		int n = raduisStepMaxCount;
+		int n = radiusStepMaxCount;
 		if (n <= 0 || gamma <= 0 || destGamma <= 0 || s.depth() != CV_8U || s.size() != d.size() || s.type() != d.type())
 		{
 			return -1;

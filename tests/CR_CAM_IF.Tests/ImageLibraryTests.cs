@@ -78,7 +78,7 @@ namespace CR_CAM_IF.Tests
             // Green patch: hue 54 (108 degrees).
             W.cvRectangle(image, W.cvPoint(50, 10), W.cvPoint(69, 29), W.CV_RGB(51, 255, 0), -1, 8, 0);
             IntPtr hsv = W.cvCloneImage(image);
-            W.cvCvtColor(image, hsv, W.cvCvtColorCode.BGR2HSV);
+            W.cvCvtColor(image, hsv, W.cvCvtColorCode.CV_BGR2HSV);
 
             Assert.Equal(3, W.getHueInHSV2(hsv, 10, 10, 20, 20, Convert.ToInt32(ConfigurationManager.AppSettings["hue_zero_red"])), 2);
             Assert.Equal(54, W.getHueInHSV2(hsv, 50, 10, 20, 20, Convert.ToInt32(ConfigurationManager.AppSettings["hue_zero_green"])), 2);
@@ -211,7 +211,7 @@ namespace CR_CAM_IF.Tests
                 draw(g);
             });
             IntPtr gray = W.cvCreateImage(W.cvGetSize(image), 8, 1);
-            W.cvCvtColor(image, gray, W.cvCvtColorCode.BGR2GRAY);
+            W.cvCvtColor(image, gray, W.cvCvtColorCode.CV_BGR2GRAY);
             List<W.FindStainResult> results;
             Assert.True(W.findStainAuto(gray, out results, 1, 150, 1.2, 5, 50, 1, 4) >= 0);
             W.cvReleaseImage(ref gray);
