@@ -346,15 +346,15 @@ namespace CR_CAM_IF
         /// The receiver setup runs through BeginInvoke of this delegate on a pool thread, which
         /// keeps opening the port off the UI thread.
         /// </summary>
-        private StartHandlingForRecevingStartInspectionCueProc asyncCall;
-        private IAsyncResult asyncResultStartHandlingForRecevingStartInspectionCue;
+        private StartHandlingForReceivingStartInspectionCueProc asyncCall;
+        private IAsyncResult asyncResultStartHandlingForReceivingStartInspectionCue;
         private NtdSerialComReceive ntdSerialComReceive;
 
         /// <summary>
         /// This runs on a pool thread. It returns at once if a receiver already exists, so only one
         /// receiver ever listens on the port at a time.
         /// </summary>
-        private void startHandlingForRecevingStartInspectionCueProc()
+        private void startHandlingForReceivingStartInspectionCueProc()
         {
             if (ntdSerialComReceive != null)
             {
@@ -401,19 +401,19 @@ namespace CR_CAM_IF
 
             // The port and baud rate are the same ones serialCom sends on, so the sender and this
             // listener share one serial line.
-            this.ntdSerialComReceive.startHandlingForRecevingStartInspectionCue(Program.clsMngApp.application.ComPortSerial.get()   // シリアルポート
+            this.ntdSerialComReceive.startHandlingForReceivingStartInspectionCue(Program.clsMngApp.application.ComPortSerial.get()   // シリアルポート
                                                                                 , Program.clsMngApp.application.SerialBaudrate.get(19200)    // ボーレート
                                                                                 , logFilePath
-                                                                                , receivedMessageFromHandlingForRecevingStartInspectionCue  // コールバック
+                                                                                , receivedMessageFromHandlingForReceivingStartInspectionCue  // コールバック
                                                                                 , WeldaRa.NtdSerialComReceive.WaitMode.None               // 受信再開モード
                                                                                 );
         }
 
-        private void startHandlingForRecevingStartInspectionCue()
+        private void startHandlingForReceivingStartInspectionCue()
         {
             // A SerialStartInspection value of 1 means serial start is off. Both start and stop
             // then do nothing, so those two calls always stay paired.
-            if (Program.clsMngApp.application.SerialStartInspection.get() == 1)
+            if (Program.clsMngApp.application.SerialStartInspection.get() == Define.SERIALEXECUTE_OFF)
             {
                 Console.WriteLine("[INFO] SerialStartInspection SERIALEXECUTE_OFF.");
                 return;
@@ -426,59 +426,59 @@ namespace CR_CAM_IF
                 Console.WriteLine("[WARNING] asyncCall is alreday exist.");
                 return;
             }
-            if (asyncResultStartHandlingForRecevingStartInspectionCue != null)
+            if (asyncResultStartHandlingForReceivingStartInspectionCue != null)
             {
-                Console.WriteLine("[WARNING] asyncResultStartHandlingForRecevingStartInspectionCue is alreday exist.");
+                Console.WriteLine("[WARNING] asyncResultStartHandlingForReceivingStartInspectionCue is alreday exist.");
                 return;
             }
 
-            asyncCall = new StartHandlingForRecevingStartInspectionCueProc(this.startHandlingForRecevingStartInspectionCueProc);
+            asyncCall = new StartHandlingForReceivingStartInspectionCueProc(this.startHandlingForReceivingStartInspectionCueProc);
             // No callback is given, so nothing is told when the setup finishes. The handle is kept
             // only so stop can wait on it.
-            asyncResultStartHandlingForRecevingStartInspectionCue = asyncCall.BeginInvoke(null, null);
+            asyncResultStartHandlingForReceivingStartInspectionCue = asyncCall.BeginInvoke(null, null);
         }
 
-        private void stopHandlingForRecevingStartInspectionCue()
+        private void stopHandlingForReceivingStartInspectionCue()
         {
-            if (Program.clsMngApp.application.SerialStartInspection.get() == 1)
+            if (Program.clsMngApp.application.SerialStartInspection.get() == Define.SERIALEXECUTE_OFF)
             {
                 Console.WriteLine("[INFO] SerialStartInspection SERIALEXECUTE_OFF.");
                 return;
             }
 
             // The setup proc is waited for first, so the receiver it builds is there to be stopped.
-            if (asyncResultStartHandlingForRecevingStartInspectionCue != null)
+            if (asyncResultStartHandlingForReceivingStartInspectionCue != null)
             {
-                asyncResultStartHandlingForRecevingStartInspectionCue.AsyncWaitHandle.WaitOne();
+                asyncResultStartHandlingForReceivingStartInspectionCue.AsyncWaitHandle.WaitOne();
             }
 
             // The receiver is stopped and cleared, so the setup proc's null check lets a later
             // start build a new one.
             if (this.ntdSerialComReceive != null)
             {
-                this.ntdSerialComReceive.stopHandlingForRecevingStartInspectionCue();
+                this.ntdSerialComReceive.stopHandlingForReceivingStartInspectionCue();
                 this.ntdSerialComReceive = null;
             }
             else
             {
-                Console.WriteLine("[NOTE] stopHandlingForRecevingStartInspectionCue. ntdSerialComReceive is alreday null.");
+                Console.WriteLine("[NOTE] stopHandlingForReceivingStartInspectionCue. ntdSerialComReceive is alreday null.");
             }
 
 
             // EndInvoke ends the setup proc waited for above before the fields are reset.
-            if (asyncCall != null && asyncResultStartHandlingForRecevingStartInspectionCue != null)
+            if (asyncCall != null && asyncResultStartHandlingForReceivingStartInspectionCue != null)
             {
-                Console.WriteLine("prev asyncCall.EndInvoke(asyncResultStartHandlingForRecevingStartInspectionCue);");
-                asyncCall.EndInvoke(asyncResultStartHandlingForRecevingStartInspectionCue);
-                Console.WriteLine("after asyncCall.EndInvoke(asyncResultStartHandlingForRecevingStartInspectionCue);");
+                Console.WriteLine("prev asyncCall.EndInvoke(asyncResultStartHandlingForReceivingStartInspectionCue);");
+                asyncCall.EndInvoke(asyncResultStartHandlingForReceivingStartInspectionCue);
+                Console.WriteLine("after asyncCall.EndInvoke(asyncResultStartHandlingForReceivingStartInspectionCue);");
 
-                asyncResultStartHandlingForRecevingStartInspectionCue = null;
+                asyncResultStartHandlingForReceivingStartInspectionCue = null;
 
                 asyncCall = null;
             }
             else
             {
-                Console.WriteLine("[NOTE] stopHandlingForRecevingStartInspectionCue. asyncCall is alreday null.");
+                Console.WriteLine("[NOTE] stopHandlingForReceivingStartInspectionCue. asyncCall is alreday null.");
             }
         }
 
@@ -487,11 +487,11 @@ namespace CR_CAM_IF
         /// posted to the UI thread with BeginInvoke and runs there later, after this callback has
         /// returned.
         /// </summary>
-        private void receivedMessageFromHandlingForRecevingStartInspectionCue(bool hasReceivedStartInspectionCue, string errormsg)
+        private void receivedMessageFromHandlingForReceivingStartInspectionCue(bool hasReceivedStartInspectionCue, string errormsg)
         {
             if (hasReceivedStartInspectionCue)
             {
-                Console.WriteLine("receivedMessageFromHandlingForRecevingStartInspectionCue success");
+                Console.WriteLine("receivedMessageFromHandlingForReceivingStartInspectionCue success");
 
                 StartTest_ClickAtMainThreadDelegate callbackMainThreadDelegate = new StartTest_ClickAtMainThreadDelegate(this.startTest_ClickAtMainThreadDelegate);
                 this.BeginInvoke(callbackMainThreadDelegate);
@@ -499,7 +499,7 @@ namespace CR_CAM_IF
             else
             {
                 // A failed or erroneous cue is only written to the console. No test is started.
-                Console.WriteLine("receivedMessageFromHandlingForRecevingStartInspectionCue error errormsg = " + errormsg);
+                Console.WriteLine("receivedMessageFromHandlingForReceivingStartInspectionCue error errormsg = " + errormsg);
             }
         }
 
@@ -589,12 +589,12 @@ namespace CR_CAM_IF
         /// </summary>
         private void btnAbout_Click(object sender, EventArgs e)
         {
-            stopHandlingForRecevingStartInspectionCue();
+            stopHandlingForReceivingStartInspectionCue();
 
             Form formAbout = new FormAbout();
             formAbout.ShowDialog();
 
-            startHandlingForRecevingStartInspectionCue();
+            startHandlingForReceivingStartInspectionCue();
         }
 
         /// <summary>
@@ -609,14 +609,14 @@ namespace CR_CAM_IF
 
         private void btnSetting_Click(object sender, EventArgs e)
         {
-            stopHandlingForRecevingStartInspectionCue();
+            stopHandlingForReceivingStartInspectionCue();
 
             // The settings are behind the setting password; a wrong one opens nothing.
             FormPassword formPassword = new FormPassword();
             formPassword.ShowDialog();
             if (!formPassword.IsPasswordOK)
             {
-                startHandlingForRecevingStartInspectionCue();
+                startHandlingForReceivingStartInspectionCue();
                 return;
             }
 
@@ -624,12 +624,12 @@ namespace CR_CAM_IF
             formSetting.ShowDialog();
             updateFormLabelsOfSetupFile();
 
-            startHandlingForRecevingStartInspectionCue();
+            startHandlingForReceivingStartInspectionCue();
         }
 
         private void btnFile_Click(object sender, EventArgs e)
         {
-            stopHandlingForRecevingStartInspectionCue();
+            stopHandlingForReceivingStartInspectionCue();
 
             // The sequence CRC is taken before and after the dialog. Inspection details are
             // cleared only when the sequence content actually changed.
@@ -647,7 +647,7 @@ namespace CR_CAM_IF
             updateFormLabelsOfSetupFile();
             updateFormLabelOfInspectFromSetupFile();
 
-            startHandlingForRecevingStartInspectionCue();
+            startHandlingForReceivingStartInspectionCue();
         }
 
         /// <summary>
@@ -671,7 +671,7 @@ namespace CR_CAM_IF
         /// </summary>
         private void FormMain_FormClosing(object sender, FormClosingEventArgs e)
         {
-            stopHandlingForRecevingStartInspectionCue();
+            stopHandlingForReceivingStartInspectionCue();
 
             Program.clsDebug.CloseForm();
             smcState.nextState = FormMain.stateType.InspectionExiting;

@@ -18,7 +18,7 @@ namespace CR_CAM_IF {
         /// <summary>
         /// 「検査を開始してください。」キュー受信時デリゲート
         /// </summary>
-        public delegate void StartHandlingForRecevingStartInspectionCueProc();
+        public delegate void StartHandlingForReceivingStartInspectionCueProc();
 
         /// <summary>
         /// 「検査を開始」ボタン押下 デリゲート

@@ -118,7 +118,7 @@ namespace CR_CAM_IF
             updateFormLabelOfInspectFromSetupFile();
 
             //「起動入力Cueの受信ハンドラ」を登録する。
-            this.startHandlingForRecevingStartInspectionCue();
+            this.startHandlingForReceivingStartInspectionCue();
         }
 
         /// <summary>
@@ -161,10 +161,10 @@ namespace CR_CAM_IF
             }
 
             //「起動入力Cue」受付を停止する。
-            this.stopHandlingForRecevingStartInspectionCue();
+            this.stopHandlingForReceivingStartInspectionCue();
             
             //シリアル出力が設定されていて、ポートが取得できない場合は検査開始させない
-            if ( Program.clsMngApp.application.SerialOutputResult.get() == 0 )
+            if ( Program.clsMngApp.application.SerialOutputResult.get() == Define.SERIALEXECUTE_ON )
             {
                 MioDefine.ReturnValue ret = MioDefine.ReturnValue.NTD_OK;
                 string port = Program.clsMngApp.application.ComPortSerial.get();
@@ -179,7 +179,7 @@ namespace CR_CAM_IF
                     // in their initial state; it carries no inspection result.
                     SetScreenTestResult((NtdDefine.TestResult)START_MENU_SHORT_HEIGHT); //ボタンを初期状態にするため。
                     //「起動入力Cueの受信ハンドラ」を登録する。
-                    this.startHandlingForRecevingStartInspectionCue();
+                    this.startHandlingForReceivingStartInspectionCue();
                     this.deleteRIDIC();
                     return;
                 }
@@ -207,7 +207,7 @@ namespace CR_CAM_IF
                     // must register it again, or the station stops accepting start cues.
                     Application.DoEvents();
                     //「起動入力Cueの受信ハンドラ」を登録する。
-                    this.startHandlingForRecevingStartInspectionCue();
+                    this.startHandlingForReceivingStartInspectionCue();
                     this.deleteRIDIC();
                     return; //検査終了
                 }
@@ -222,7 +222,7 @@ namespace CR_CAM_IF
                     Program.clsLogger.WriteWithDateTime("Failed open com port for communicate IRNOP." + System.Environment.NewLine);
                     Application.DoEvents();
                     //「起動入力Cueの受信ハンドラ」を登録する。
-                    this.startHandlingForRecevingStartInspectionCue();
+                    this.startHandlingForReceivingStartInspectionCue();
                     this.deleteRIDIC();
                     return;//検査終了
                 }
@@ -455,7 +455,7 @@ namespace CR_CAM_IF
                 SetScreenTestResult(testResult);
 
                 //検査結果をシリアル出力する
-                if (Program.clsMngApp.application.SerialOutputResult.get() == 0)
+                if (Program.clsMngApp.application.SerialOutputResult.get() == Define.SERIALEXECUTE_ON)
                 {
                     // Only plain OK/NG results go out over the serial port; check-mode and any
                     // other results are not sent.
@@ -554,7 +554,7 @@ namespace CR_CAM_IF
             Application.DoEvents();
 
             //「起動入力Cueの受信ハンドラ」を登録する。
-            this.startHandlingForRecevingStartInspectionCue();
+            this.startHandlingForReceivingStartInspectionCue();
 
         }
         #endregion

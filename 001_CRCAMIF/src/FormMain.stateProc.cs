@@ -1328,7 +1328,7 @@ namespace CR_CAM_IF
 
 							// 値に追従して、結果色を変える
 							MioDelegateWriteText mioDelegateWriteText = new MioDelegateWriteText();
-							NtdUtility.WriteResultToResultLabel2( mioDelegateWriteText, this, this.lblResult_Result_VisualInspect, resultType, ret );
+							NtdUtility.WriteResultToResultLabel( mioDelegateWriteText, this, this.lblResult_Result_VisualInspect, resultType, ret );
 
 							sequenceResultManager.setResult( stateType.Inspection_Result_VisualInspect, resultType );
 

@@ -834,12 +834,12 @@ namespace CR_CAM_IF
 
             // The stored value 0 means ON and 1 means OFF. Any other value leaves the designer
             // default, ON, selected, and that is what gets saved next time.
-            if ((Program.clsMngApp.application.SerialOutputResult.get() == 0)
+            if ((Program.clsMngApp.application.SerialOutputResult.get() == Define.SERIALEXECUTE_ON)
             && (Program.clsMngApp.application.SerialOutputResult.get() != null))
             {
                 this.rbSerialOutputResult_ON.Checked = true;
             }
-            else if ((Program.clsMngApp.application.SerialOutputResult.get() == 1)
+            else if ((Program.clsMngApp.application.SerialOutputResult.get() == Define.SERIALEXECUTE_OFF)
             && (Program.clsMngApp.application.SerialOutputResult.get() != null))
             {
                 this.rbSerialOutputResult_OFF.Checked = true;
@@ -847,12 +847,12 @@ namespace CR_CAM_IF
 
             // Same encoding as the result output flag: 0 is ON, 1 is OFF, and anything else falls
             // back to ON.
-            if ((Program.clsMngApp.application.SerialStartInspection.get() == 0)
+            if ((Program.clsMngApp.application.SerialStartInspection.get() == Define.SERIALEXECUTE_ON)
             && (Program.clsMngApp.application.SerialStartInspection.get() != null))
             {
                 this.rbSerialStartInspection_ON.Checked = true;
             }
-            else if ((Program.clsMngApp.application.SerialStartInspection.get() == 1)
+            else if ((Program.clsMngApp.application.SerialStartInspection.get() == Define.SERIALEXECUTE_OFF)
             && (Program.clsMngApp.application.SerialStartInspection.get() != null))
             {
                 this.rbSerialStartInspection_OFF.Checked = true;
@@ -981,20 +981,20 @@ namespace CR_CAM_IF
             // Writes the inverted encoding back: ON becomes 0 and OFF becomes 1.
             if (this.rbSerialOutputResult_ON.Checked)
             {
-                clsMngClone.application.SerialOutputResult.set(0);
+                clsMngClone.application.SerialOutputResult.set(Define.SERIALEXECUTE_ON);
             }
             else if (this.rbSerialOutputResult_OFF.Checked)
             {
-                clsMngClone.application.SerialOutputResult.set(1);
+                clsMngClone.application.SerialOutputResult.set(Define.SERIALEXECUTE_OFF);
             }
 
             if (this.rbSerialStartInspection_ON.Checked)
             {
-                clsMngClone.application.SerialStartInspection.set(0);
+                clsMngClone.application.SerialStartInspection.set(Define.SERIALEXECUTE_ON);
             }
             else if (this.rbSerialStartInspection_OFF.Checked)
             {
-                clsMngClone.application.SerialStartInspection.set(1);
+                clsMngClone.application.SerialStartInspection.set(Define.SERIALEXECUTE_OFF);
             }
 
             clsMngClone.application.SerialBaudrate.set(txtSerialBaudrate.Text);

@@ -756,7 +756,7 @@ namespace CR_CAM_IF
             }
             
             // The label shows "-" when no value text was set, for example after an early abort.
-            NtdUtility.WriteResultToResultLabel2(
+            NtdUtility.WriteResultToResultLabel(
                                DelegeteWriteText,
                                ownControl,
                                this.lblResult,

@@ -261,7 +261,7 @@ namespace CR_CAM_IF
                 return false;
             }
 
-            NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, (insideMessage != "" ? insideMessage : "-"));
+            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, (insideMessage != "" ? insideMessage : "-"));
 
             return false;
         }

@@ -486,7 +486,7 @@ namespace CR_CAM_IF
             }
             else
             {
-                NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, resultString != "" ? resultString : "-");
+                NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, resultString != "" ? resultString : "-");
             }
 
             return false;

@@ -261,7 +261,7 @@ namespace CR_CAM_IF
             }
             else
             {
-                NtdUtility.WriteResultToResultLabel2(DelegeteWriteText, ownControl, lblResult, sequenceResult, detailResult != "" ? detailResult : "-");
+                NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, detailResult != "" ? detailResult : "-");
             }
 
             return false;

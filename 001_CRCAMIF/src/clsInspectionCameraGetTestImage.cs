@@ -140,7 +140,7 @@ namespace CR_CAM_IF
             }
 
             // write Lbl
-            NtdUtility.WriteResultToResultLabel2(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult,
+            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult,
                 (pngSize == 0) ? "-" : pngSize.ToString());
 
             return false;
@@ -163,9 +163,9 @@ namespace CR_CAM_IF
             {
                 MioLogger pngLogger = new MioLogger();
                 pngLogger.AddWriter(new MioLogWriterFile("PngReceive_log_" + dtNow.ToString("yyyyMMdd_HHmmss") + ".log"));
-                ((NtdFR)comFR).loggerForOutputLogFile = pngLogger;
-                ((NtdFR)comFR).loggerForOutputLogFileStopwatch.Reset();
-                ((NtdFR)comFR).loggerForOutputLogFileStopwatch.Start();
+                comFR.loggerForOutputLogFile = pngLogger;
+                comFR.loggerForOutputLogFileStopwatch.Reset();
+                comFR.loggerForOutputLogFileStopwatch.Start();
             }
 
             CommunicationResultF2USB comRslt = null;
@@ -205,8 +205,8 @@ namespace CR_CAM_IF
 
             if (this.inspectProperty.OutputF2USBLog_GetTestImage)
             {
-                ((NtdFR)comFR).loggerForOutputLogFile = null;
-                ((NtdFR)comFR).loggerForOutputLogFileStopwatch.Stop();
+                comFR.loggerForOutputLogFile = null;
+                comFR.loggerForOutputLogFileStopwatch.Stop();
             }
 
             // On failure nothing is saved, and the saved path for this index keeps its earlier

@@ -188,7 +188,7 @@ namespace CR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel2(this.DelegeteWriteText, this.ownControl, this.lblResult,
+            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult,
                                                 this.sequenceResult,
                                                 targetUnit != "" ? targetUnit : "-");
 

@@ -44,7 +44,7 @@ namespace CR_CAM_IF
 
 
             // write Lbl
-            NtdUtility.WriteResultToResultLabel2(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "");
+            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "");
 
             // Always false; the outcome travels in sequenceResult.
             return false;

@@ -546,15 +546,15 @@ namespace CR_CAM_IF
         {
             // Every value here comes from Program.clsMng.parameter, not from the setting argument.
             // That object must be loaded before this method is called.
-            this.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh = Program.clsMng.parameter.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.Get();
+            this.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh = Program.clsMng.parameter.Inspection_Result_CheckDUTConnection_TESTER_GetVersionThresh.get();
             // The six reference paths, one chart and one white path each for IN, OL and OR, are
             // stored as strings through ToString.
-            this.Inspection_Camera_IN_GetTestImage_CHART_Path = Program.clsMng.parameter.Inspection_Camera_IN_GetTestImage_CHART_Path.Get().ToString();
-            this.Inspection_Camera_IN_GetTestImage_WHITE_Path = Program.clsMng.parameter.Inspection_Camera_IN_GetTestImage_WHITE_Path.Get().ToString();
-            this.Inspection_Camera_OL_GetTestImage_CHART_Path = Program.clsMng.parameter.Inspection_Camera_OL_GetTestImage_CHART_Path.Get().ToString();
-            this.Inspection_Camera_OL_GetTestImage_WHITE_Path = Program.clsMng.parameter.Inspection_Camera_OL_GetTestImage_WHITE_Path.Get().ToString();
-            this.Inspection_Camera_OR_GetTestImage_CHART_Path = Program.clsMng.parameter.Inspection_Camera_OR_GetTestImage_CHART_Path.Get().ToString();
-            this.Inspection_Camera_OR_GetTestImage_WHITE_Path = Program.clsMng.parameter.Inspection_Camera_OR_GetTestImage_WHITE_Path.Get().ToString();
+            this.Inspection_Camera_IN_GetTestImage_CHART_Path = Program.clsMng.parameter.Inspection_Camera_IN_GetTestImage_CHART_Path.get();
+            this.Inspection_Camera_IN_GetTestImage_WHITE_Path = Program.clsMng.parameter.Inspection_Camera_IN_GetTestImage_WHITE_Path.get();
+            this.Inspection_Camera_OL_GetTestImage_CHART_Path = Program.clsMng.parameter.Inspection_Camera_OL_GetTestImage_CHART_Path.get();
+            this.Inspection_Camera_OL_GetTestImage_WHITE_Path = Program.clsMng.parameter.Inspection_Camera_OL_GetTestImage_WHITE_Path.get();
+            this.Inspection_Camera_OR_GetTestImage_CHART_Path = Program.clsMng.parameter.Inspection_Camera_OR_GetTestImage_CHART_Path.get();
+            this.Inspection_Camera_OR_GetTestImage_WHITE_Path = Program.clsMng.parameter.Inspection_Camera_OR_GetTestImage_WHITE_Path.get();
         }
 
         /// <summary>

@@ -29,8 +29,7 @@ namespace WeldaRa
 
         public double get(double def)
         {
-            double? result = get();
-            return result.HasValue ? result.Value : def;
+            return get() ?? def;
         }
 
         public void set(double v)

@@ -3,7 +3,7 @@ using System.Xml.Serialization;
 namespace WeldaRa
 {
     /// <summary>
-    /// One text setting. get(), Get() and value give the same text, and never null.
+    /// One text setting. get() and value give the same text, and never null.
     /// </summary>
     public class ExpString
     {
@@ -13,11 +13,6 @@ namespace WeldaRa
         public string get()
         {
             return value ?? "";
-        }
-
-        public string Get()
-        {
-            return get();
         }
 
         public void set(string v)

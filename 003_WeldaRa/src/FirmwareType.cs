@@ -1,7 +1,7 @@
 namespace WeldaRa
 {
     /// <summary>
-    /// Element type of SettingParameterCR_WA.firmware. No member of it is used yet.
+    /// Element type of SettingParameterCR_WA.firmware. It has no members.
     /// </summary>
     public class FirmwareType
     {

@@ -36,7 +36,7 @@ namespace WeldaRa
             this.isExecuteReplyRetry = isExecuteReplyRetry;
         }
 
-        public void startHandlingForRecevingStartInspectionCue(string port, int baud, string logFilePath, ReceivedMessageCallback callback, WaitMode mode)
+        public void startHandlingForReceivingStartInspectionCue(string port, int baud, string logFilePath, ReceivedMessageCallback callback, WaitMode mode)
         {
             SerialPort serialPort;
             try
@@ -57,7 +57,7 @@ namespace WeldaRa
         /// <summary>
         /// Returns once the listening thread has ended and the port is closed.
         /// </summary>
-        public void stopHandlingForRecevingStartInspectionCue()
+        public void stopHandlingForReceivingStartInspectionCue()
         {
             isStop = true;
             if (thread != null)

@@ -23,7 +23,7 @@ namespace WeldaRa
         /// Writes the step's value text onto its result label, coloured by the class of the result
         /// (see ResultType): pass green, NG red, station error orange, not run grey.
         /// </summary>
-        public static void WriteResultToResultLabel2(MioDelegateWriteText delegateWriteText, Control owner, Label label, ResultType result, string text)
+        public static void WriteResultToResultLabel(MioDelegateWriteText delegateWriteText, Control owner, Label label, ResultType result, string text)
         {
             Color color;
             switch (NtdSequenceResultManager.classify(result))

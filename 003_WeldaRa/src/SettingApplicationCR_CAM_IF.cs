@@ -4,7 +4,7 @@ namespace WeldaRa
     /// The application file: the last module and group, the serial port settings, the loop and
     /// NG settings and the test counters.
     /// </summary>
-    public class SettingApplicationCR_CAM_IF : SettingBaseTmp
+    public class SettingApplicationCR_CAM_IF : SettingBase
     {
         /// <summary>
         /// When the test counters are cleared. ExcuteTestCountClear is the name the startup code

@@ -4,7 +4,7 @@ namespace WeldaRa
     /// The parameter file: the thresholds and settings each inspection step reads. Every member
     /// starts as its own object, so an empty instance can be read without null checks.
     /// </summary>
-    public class SettingParameterCR_CAM_IF : SettingBaseTmp
+    public class SettingParameterCR_CAM_IF : SettingBase
     {
         /// <summary>
         /// Check-mode offsets from the reference registry value. Both are added to the

@@ -3,7 +3,7 @@ using WeldaRa;
 
 namespace WeldaRa
 {
-    public class SettingParameterCR_WA : SettingBaseTmp
+    public class SettingParameterCR_WA : SettingBase
     {
         /// <summary>
         /// This holds four entries, one per unit, and the constructor fills every slot.

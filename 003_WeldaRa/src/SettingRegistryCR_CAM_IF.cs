@@ -4,7 +4,7 @@ namespace WeldaRa
     /// The per-unit measurement record. It is written after the registry step and read back in
     /// check mode as the reference for the same unit.
     /// </summary>
-    public class SettingRegistryCR_CAM_IF : SettingBaseTmp
+    public class SettingRegistryCR_CAM_IF : SettingBase
     {
         /// <summary>
         /// Marks a value that was not measured. The measurements are never negative, and a

@@ -3,7 +3,7 @@ namespace WeldaRa
     /// <summary>
     /// The sequence file: the test mode and which inspection steps run.
     /// </summary>
-    public class SettingSequenceCR_CAM_IF : SettingBaseTmp
+    public class SettingSequenceCR_CAM_IF : SettingBase
     {
         /// <summary>
         /// "LINE", "QC_CHART", "QC_WHITE" or "REGISTRY".

@@ -122,7 +122,7 @@ namespace CR_CAM_IF.Tests
 
                 for (int run = 1; run <= 2; run++)
                 {
-                    Station.waitFor(() => Station.Field<IAsyncResult>(form, "asyncResultStartHandlingForRecevingStartInspectionCue") is IAsyncResult armed && armed.IsCompleted);
+                    Station.waitFor(() => Station.Field<IAsyncResult>(form, "asyncResultStartHandlingForReceivingStartInspectionCue") is IAsyncResult armed && armed.IsCompleted);
                     File.WriteAllText("/tmp/crcamif/cue", "");
                     Station.waitFor(() => Rows(station).Count == run);
                 }
@@ -134,7 +134,7 @@ namespace CR_CAM_IF.Tests
                 Program.clsMngApp.application.ComPortSerial.set("");
                 Station.Call(form, "btnStartTest_Click", null, null);
                 Assert.Equal(2, Rows(station).Count);
-                Assert.NotNull(Station.Field<IAsyncResult>(form, "asyncResultStartHandlingForRecevingStartInspectionCue"));
+                Assert.NotNull(Station.Field<IAsyncResult>(form, "asyncResultStartHandlingForReceivingStartInspectionCue"));
             }
         }
 

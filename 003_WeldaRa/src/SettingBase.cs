@@ -9,7 +9,7 @@ namespace WeldaRa
     /// Common part of every settings file: the stored CRC, the file name and the window title
     /// of the dialog that edits the file.
     /// </summary>
-    public class SettingBaseTmp
+    public class SettingBase
     {
         /// <summary>
         /// The CRC stored with the file. It is set from calcCrc() before each write and is not
@@ -79,14 +79,14 @@ namespace WeldaRa
         }
 
         /// <summary>
-        /// The first name "NN.extension" (00, 01, ...) not yet used in dir, with third put in
+        /// The first name "NN.extension" (00, 01, ...) not yet used in dir, with prefix put in
         /// front of the number.
         /// </summary>
-        public string getNextFileName(string dir, string extension, string third)
+        public string getNextFileName(string dir, string extension, string prefix)
         {
             for (int i = 0; ; i++)
             {
-                string name = third + i.ToString("00") + "." + extension;
+                string name = prefix + i.ToString("00") + "." + extension;
                 if (!File.Exists(Path.Combine(dir, name)))
                 {
                     return name;
