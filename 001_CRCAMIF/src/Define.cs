@@ -279,8 +279,8 @@ namespace CR_CAM_IF
         public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_PointSDY = "CP Point S\' (y)";
         public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_SCALE = "CP Scale";
         public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_ROTATIONZ = "CP Rotation Z";
-        public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_TRANSRATIONX = "CP Transration X";
-        public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_TRANSRATIONY = "CP Transration Y";
+        public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_TRANSLATIONX = "CP Transration X";
+        public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_TRANSLATIONY = "CP Transration Y";
         public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_ANGLEOFVIEWRIGHT = "CP AngleOfViewRight";
         public const string SUMMARY_CSV_INSPECTION_CAMERA_CALIBRATEPARALLAX_ANGLEOFVIEWLEFT = "CP AngleOfViewLeft";
         /// <summary>
@@ -425,7 +425,7 @@ namespace CR_CAM_IF
 
         //バーコード読込みの正規表現
         //検査機から向く場合は、【CR-2000、CK-2001、HA-2002】、海外生産機から向く場合は、 【BR-1、BN-2、SP-3、BT-4】となる。
-        public const string CR_CAM_IF_BARCORD_REGEX = @"^[a-zA-Z]{2,3}(\d{9})$";
+        public const string CR_CAM_IF_BARCODE_REGEX = @"^[a-zA-Z]{2,3}(\d{9})$";
         /// <summary>
         /// Captures the 2 or 3 letter prefix and the first 8 of the 9 digits, and leaves out the
         /// last digit. For "CR123456789", group 1 is "CR" and group 2 is "12345678". The pattern
@@ -433,7 +433,7 @@ namespace CR_CAM_IF
         /// patterns accept the same strings. The ^ and $ anchors reject any input with leading or
         /// trailing characters, including a newline left by the scanner.
         /// </summary>
-        public const string CR_CAM_IF_BARCORD_IS_COUNTRY_REGEX = @"^([a-zA-Z]{2,3})(\d{8})\d$";
+        public const string CR_CAM_IF_BARCODE_IS_COUNTRY_REGEX = @"^([a-zA-Z]{2,3})(\d{8})\d$";
         #endregion
 
         #region MIC

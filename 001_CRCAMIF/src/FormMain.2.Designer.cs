@@ -621,9 +621,9 @@ namespace CR_CAM_IF
             this.tlpResultStatus.Controls.Add(this.lblResult_Result_ScanSerialNumber, 2, 2);
             this.tlpResultStatus.Controls.Add(this.lblTitle_Result_ScanSerialNumber, 1, 2);
             this.tlpResultStatus.Controls.Add(this.label71, 7, 0);
-            this.tlpResultStatus.Controls.Add(this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect, 8, 1);
-            this.tlpResultStatus.Controls.Add(this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect, 10, 1);
-            this.tlpResultStatus.Controls.Add(this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect, 12, 1);
+            this.tlpResultStatus.Controls.Add(this.lblCameraHeader_IN, 8, 1);
+            this.tlpResultStatus.Controls.Add(this.lblCameraHeader_OL, 10, 1);
+            this.tlpResultStatus.Controls.Add(this.lblCameraHeader_OR, 12, 1);
             this.tlpResultStatus.Controls.Add(this.lblTitle_Camera_DeleteTestImage, 7, 9);
             this.tlpResultStatus.Controls.Add(this.label74, 0, 4);
             this.tlpResultStatus.Controls.Add(this.lblResult_Camera_IN_DeleteTestImage, 8, 9);
@@ -868,56 +868,56 @@ namespace CR_CAM_IF
             label71.Text = "Camera";
             label71.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // lblInspection_Wifi24GHz_C1_Wifi24GHzConnect
+            // lblCameraHeader_IN
             // 
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.AutoSize = true;
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.BackColor = Color.FromArgb(255, 255, 192);
-            this.tlpResultStatus.SetColumnSpan(this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect, 2);
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Font = new Font("Franklin Gothic Medium", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.ForeColor = Color.Black;
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.ImeMode = ImeMode.NoControl;
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Location = new Point(587, 16);
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Margin = new Padding(1, 1, 1, 1);
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Name = "lblInspection_Wifi24GHz_C1_Wifi24GHzConnect";
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Size = new System.Drawing.Size(108, 13);
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.TabIndex = 72;
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.Text = "IN";
-            this.lblInspection_Wifi24GHz_C1_Wifi24GHzConnect.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblCameraHeader_IN.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            this.lblCameraHeader_IN.AutoSize = true;
+            this.lblCameraHeader_IN.BackColor = Color.FromArgb(255, 255, 192);
+            this.tlpResultStatus.SetColumnSpan(this.lblCameraHeader_IN, 2);
+            this.lblCameraHeader_IN.Font = new Font("Franklin Gothic Medium", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
+            this.lblCameraHeader_IN.ForeColor = Color.Black;
+            this.lblCameraHeader_IN.ImeMode = ImeMode.NoControl;
+            this.lblCameraHeader_IN.Location = new Point(587, 16);
+            this.lblCameraHeader_IN.Margin = new Padding(1, 1, 1, 1);
+            this.lblCameraHeader_IN.Name = "lblCameraHeader_IN";
+            this.lblCameraHeader_IN.Size = new System.Drawing.Size(108, 13);
+            this.lblCameraHeader_IN.TabIndex = 72;
+            this.lblCameraHeader_IN.Text = "IN";
+            this.lblCameraHeader_IN.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // lblInspection_Wifi24GHz_C2_Wifi24GHzConnect
+            // lblCameraHeader_OL
             // 
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.AutoSize = true;
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.BackColor = Color.FromArgb(255, 255, 192);
-            this.tlpResultStatus.SetColumnSpan(this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect, 2);
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Font = new Font("Franklin Gothic Medium", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.ForeColor = Color.Black;
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.ImeMode = ImeMode.NoControl;
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Location = new Point(697, 16);
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Margin = new Padding(1, 1, 1, 1);
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Name = "lblInspection_Wifi24GHz_C2_Wifi24GHzConnect";
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Size = new System.Drawing.Size(108, 13);
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.TabIndex = 72;
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.Text = "OUT (L)";
-            this.lblInspection_Wifi24GHz_C2_Wifi24GHzConnect.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblCameraHeader_OL.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            this.lblCameraHeader_OL.AutoSize = true;
+            this.lblCameraHeader_OL.BackColor = Color.FromArgb(255, 255, 192);
+            this.tlpResultStatus.SetColumnSpan(this.lblCameraHeader_OL, 2);
+            this.lblCameraHeader_OL.Font = new Font("Franklin Gothic Medium", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
+            this.lblCameraHeader_OL.ForeColor = Color.Black;
+            this.lblCameraHeader_OL.ImeMode = ImeMode.NoControl;
+            this.lblCameraHeader_OL.Location = new Point(697, 16);
+            this.lblCameraHeader_OL.Margin = new Padding(1, 1, 1, 1);
+            this.lblCameraHeader_OL.Name = "lblCameraHeader_OL";
+            this.lblCameraHeader_OL.Size = new System.Drawing.Size(108, 13);
+            this.lblCameraHeader_OL.TabIndex = 72;
+            this.lblCameraHeader_OL.Text = "OUT (L)";
+            this.lblCameraHeader_OL.TextAlign = ContentAlignment.MiddleCenter;
             // 
-            // lblInspection_Wifi24GHz_C3_Wifi24GHzConnect
+            // lblCameraHeader_OR
             // 
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.AutoSize = true;
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.BackColor = Color.FromArgb(255, 255, 192);
-            this.tlpResultStatus.SetColumnSpan(this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect, 2);
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Font = new Font("Franklin Gothic Medium", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.ForeColor = Color.Black;
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.ImeMode = ImeMode.NoControl;
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Location = new Point(807, 16);
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Margin = new Padding(1, 1, 1, 1);
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Name = "lblInspection_Wifi24GHz_C3_Wifi24GHzConnect";
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Size = new System.Drawing.Size(113, 13);
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.TabIndex = 72;
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.Text = "OUT (R)";
-            this.lblInspection_Wifi24GHz_C3_Wifi24GHzConnect.TextAlign = ContentAlignment.MiddleCenter;
+            this.lblCameraHeader_OR.Anchor = (AnchorStyles)(AnchorStyles.Top | AnchorStyles.Bottom | AnchorStyles.Left | AnchorStyles.Right);
+            this.lblCameraHeader_OR.AutoSize = true;
+            this.lblCameraHeader_OR.BackColor = Color.FromArgb(255, 255, 192);
+            this.tlpResultStatus.SetColumnSpan(this.lblCameraHeader_OR, 2);
+            this.lblCameraHeader_OR.Font = new Font("Franklin Gothic Medium", 9.0f, FontStyle.Regular, GraphicsUnit.Point, Convert.ToByte(0));
+            this.lblCameraHeader_OR.ForeColor = Color.Black;
+            this.lblCameraHeader_OR.ImeMode = ImeMode.NoControl;
+            this.lblCameraHeader_OR.Location = new Point(807, 16);
+            this.lblCameraHeader_OR.Margin = new Padding(1, 1, 1, 1);
+            this.lblCameraHeader_OR.Name = "lblCameraHeader_OR";
+            this.lblCameraHeader_OR.Size = new System.Drawing.Size(113, 13);
+            this.lblCameraHeader_OR.TabIndex = 72;
+            this.lblCameraHeader_OR.Text = "OUT (R)";
+            this.lblCameraHeader_OR.TextAlign = ContentAlignment.MiddleCenter;
             // 
             //lblTitle_Camera_DeleteTestImage
             // 

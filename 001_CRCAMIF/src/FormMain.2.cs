@@ -270,17 +270,17 @@ namespace CR_CAM_IF
             string version = (strSoftWareVersion.Length > 8) ? strSoftWareVersion.Substring(0, 8) : strSoftWareVersion;
 
             // 送信情報の出力
-            bool isOutputLogNclTerster;
+            bool isOutputLogNclTester;
             // Only a setting that converts to exactly 1 turns on the send log. A missing key
             // converts to 0 and turns it off. A non-numeric value throws.
             if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsOutputLogNclTerster"]) == 1)
-                isOutputLogNclTerster = true;
+                isOutputLogNclTester = true;
             else
-                isOutputLogNclTerster = false;
+                isOutputLogNclTester = false;
 
             // 送信情報の出力
             string logFilePath = null;
-            if (isOutputLogNclTerster == true)
+            if (isOutputLogNclTester == true)
             {
                 DateTime datetime;
                 // The send log's dated folder comes from the "Date" header of the summary CSV, not
@@ -379,15 +379,15 @@ namespace CR_CAM_IF
             this.ntdSerialComReceive = new WeldaRa.NtdSerialComReceive(isExecuteReplyOk, isExecuteReplyRetry);
 
             // 送信情報の出力
-            bool isOutputLogNclTerster;
+            bool isOutputLogNclTester;
             if (Convert.ToInt32(ConfigurationSettings.AppSettings["IsOutputLogNclTerster"]) == 1)
-                isOutputLogNclTerster = true;
+                isOutputLogNclTester = true;
             else
-                isOutputLogNclTerster = false;
+                isOutputLogNclTester = false;
             
             // 送信情報の出力
             string logFilePath = null;
-            if (isOutputLogNclTerster == true)
+            if (isOutputLogNclTester == true)
             {
                 // The receiver's log folder is dated when listening starts. A session that runs
                 // past midnight keeps the earlier date's folder.
@@ -520,28 +520,27 @@ namespace CR_CAM_IF
         /// </summary>
         private void SetCornerColor()
         {
-            Bitmap pano = null;
-            pano = new Bitmap(pnlMessage.Width, pnlMessage.Height); 
-            pano.SetPixel(0, 0, this.BackColor);
-            pano.SetPixel(1, 0, this.BackColor);
-            pano.SetPixel(0, 1, this.BackColor);
-            pano.SetPixel(0, pano.Height - 1, this.BackColor);
-            pano.SetPixel(1, pano.Height - 1, this.BackColor);
-            pano.SetPixel(0, pano.Height - 2, this.BackColor);
+            Bitmap cornerImage = new Bitmap(pnlMessage.Width, pnlMessage.Height); 
+            cornerImage.SetPixel(0, 0, this.BackColor);
+            cornerImage.SetPixel(1, 0, this.BackColor);
+            cornerImage.SetPixel(0, 1, this.BackColor);
+            cornerImage.SetPixel(0, cornerImage.Height - 1, this.BackColor);
+            cornerImage.SetPixel(1, cornerImage.Height - 1, this.BackColor);
+            cornerImage.SetPixel(0, cornerImage.Height - 2, this.BackColor);
             pnlMessage.BackgroundImage?.Dispose();
-            pnlMessage.BackgroundImage = pano; 
+            pnlMessage.BackgroundImage = cornerImage; 
 
             // A new bitmap is built on every call and replaces the previous background image,
             // which is disposed.
-            pano = new Bitmap(pnlTestButton.Width, pnlTestButton.Height);
-            pano.SetPixel(pano.Width - 1, 0, this.BackColor);
-            pano.SetPixel(pano.Width - 2, 0, this.BackColor);
-            pano.SetPixel(pano.Width - 1, 1, this.BackColor);
-            pano.SetPixel(pano.Width - 1, pano.Height - 1, this.BackColor);
-            pano.SetPixel(pano.Width - 2, pano.Height - 1, this.BackColor);
-            pano.SetPixel(pano.Width - 1, pano.Height - 2, this.BackColor);
+            cornerImage = new Bitmap(pnlTestButton.Width, pnlTestButton.Height);
+            cornerImage.SetPixel(cornerImage.Width - 1, 0, this.BackColor);
+            cornerImage.SetPixel(cornerImage.Width - 2, 0, this.BackColor);
+            cornerImage.SetPixel(cornerImage.Width - 1, 1, this.BackColor);
+            cornerImage.SetPixel(cornerImage.Width - 1, cornerImage.Height - 1, this.BackColor);
+            cornerImage.SetPixel(cornerImage.Width - 2, cornerImage.Height - 1, this.BackColor);
+            cornerImage.SetPixel(cornerImage.Width - 1, cornerImage.Height - 2, this.BackColor);
             pnlTestButton.BackgroundImage?.Dispose();
-            pnlTestButton.BackgroundImage = pano;
+            pnlTestButton.BackgroundImage = cornerImage;
         }
 
         /// <summary>
@@ -711,10 +710,10 @@ namespace CR_CAM_IF
             tlpResultStatus.Width = this.ClientSize.Width - tlpResultStatus.Left * 2;
 
             // CAMERA LABEL WIDTH.
-            tlpResultStatus.ColumnStyles[0].Width = (int)35.0f;
+            tlpResultStatus.ColumnStyles[0].Width = 35;
 
             // RESULT LABEL WIDTH. ラベルサイズ変更
-            int tempMargin = this.ClientSize.Width - (BaseMarginLeft * 2) - (int)35.0f - (690);
+            int tempMargin = this.ClientSize.Width - (BaseMarginLeft * 2) - 35 - (690);
             if (tempMargin < 0) tempMargin = 0;
             tlpResultStatus.ColumnStyles[1].Width = tempMargin;
 

@@ -344,7 +344,7 @@ namespace CR_CAM_IF {
         /// <summary>
         /// トレースメッセージ出力先
         /// </summary>
-        public class MyTraceListener : TraceListener {
+        public class TextBoxTraceListener : TraceListener {
             /// <summary>
             /// The field is public and can be replaced after construction. Write reads it each
             /// time, so a swap takes effect from the next message on. Setting it to null turns
@@ -357,7 +357,7 @@ namespace CR_CAM_IF {
             /// listeners collection. The target text box is fixed here, and every message goes to
             /// it.
             /// </summary>
-            public MyTraceListener(TextBoxBase output) {
+            public TextBoxTraceListener(TextBoxBase output) {
                 this.Name = "Trace";
                 this.output = output;
             }

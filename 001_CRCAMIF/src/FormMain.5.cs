@@ -134,9 +134,9 @@ namespace CR_CAM_IF
         private System.Windows.Forms.Label lblResult_Result_ScanSerialNumber;
         private System.Windows.Forms.Label lblTitle_Result_ScanSerialNumber;
         private System.Windows.Forms.Label label71;
-        private System.Windows.Forms.Label lblInspection_Wifi24GHz_C1_Wifi24GHzConnect;
-        private System.Windows.Forms.Label lblInspection_Wifi24GHz_C2_Wifi24GHzConnect;
-        private System.Windows.Forms.Label lblInspection_Wifi24GHz_C3_Wifi24GHzConnect;
+        private System.Windows.Forms.Label lblCameraHeader_IN;
+        private System.Windows.Forms.Label lblCameraHeader_OL;
+        private System.Windows.Forms.Label lblCameraHeader_OR;
         private System.Windows.Forms.Label lblTitle_Camera_DeleteTestImage;
         private System.Windows.Forms.Label label74;
         private System.Windows.Forms.Label lblResult_Camera_IN_DeleteTestImage;
@@ -239,7 +239,7 @@ namespace CR_CAM_IF
         public FormMain()
         {
             InitializeComponent();
-            MyTraceListener traceListener = new MyTraceListener(rtbLogDetails);
+            TextBoxTraceListener traceListener = new TextBoxTraceListener(rtbLogDetails);
             System.Diagnostics.Trace.Listeners.Add(traceListener);
             FormClosed += delegate { System.Diagnostics.Trace.Listeners.Remove(traceListener); };
             smcState.curState = stateType.SystemWaiting;

@@ -117,9 +117,9 @@ namespace CR_CAM_IF
             lblResult_Result_ScanSerialNumber = new System.Windows.Forms.Label();
             lblTitle_Result_ScanSerialNumber = new System.Windows.Forms.Label();
             label71 = new System.Windows.Forms.Label();
-            lblInspection_Wifi24GHz_C1_Wifi24GHzConnect = new System.Windows.Forms.Label();
-            lblInspection_Wifi24GHz_C2_Wifi24GHzConnect = new System.Windows.Forms.Label();
-            lblInspection_Wifi24GHz_C3_Wifi24GHzConnect = new System.Windows.Forms.Label();
+            lblCameraHeader_IN = new System.Windows.Forms.Label();
+            lblCameraHeader_OL = new System.Windows.Forms.Label();
+            lblCameraHeader_OR = new System.Windows.Forms.Label();
             lblTitle_Camera_DeleteTestImage = new System.Windows.Forms.Label();
             label74 = new System.Windows.Forms.Label();
             lblResult_Camera_IN_DeleteTestImage = new System.Windows.Forms.Label();

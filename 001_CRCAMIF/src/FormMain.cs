@@ -34,7 +34,7 @@ namespace CR_CAM_IF
             String visualResult = "";
             // The loop runs over exactly 6 entries, so visualInspectionResults must hold at least
             // 6 items.
-            for (int result_no = 0; result_no < 6; result_no++)
+            for (int result_no = 0; result_no < Define.IMAGE_INDEX_COUNT; result_no++)
             {
                 if (visualInspectionResults[result_no] == Define.VisualInspectionState.AUTO_OK)
                 {
@@ -62,27 +62,27 @@ namespace CR_CAM_IF
                 {
                     visualResult = "?";
                 }
-                if (result_no == 0)
+                if (result_no == Define.IMAGE_INDEX_WHITE_IN)
                 {
                     SummaryCsv.Header["VI White IN"] = visualResult;
                 }
-                else if (result_no == 1)
+                else if (result_no == Define.IMAGE_INDEX_WHITE_OL)
                 {
                     SummaryCsv.Header["VI White OL"] = visualResult;
                 }
-                else if (result_no == 2)
+                else if (result_no == Define.IMAGE_INDEX_WHITE_OR)
                 {
                     SummaryCsv.Header["VI White OR"] = visualResult;
                 }
-                else if (result_no == 3)
+                else if (result_no == Define.IMAGE_INDEX_CHART_IN)
                 {
                     SummaryCsv.Header["VI Chart IN"] = visualResult;
                 }
-                else if (result_no == 4)
+                else if (result_no == Define.IMAGE_INDEX_CHART_OL)
                 {
                     SummaryCsv.Header["VI Chart OL"] = visualResult;
                 }
-                else if (result_no == 5)
+                else if (result_no == Define.IMAGE_INDEX_CHART_OR)
                 {
                     SummaryCsv.Header["VI Chart OR"] = visualResult;
                 }
@@ -153,9 +153,9 @@ namespace CR_CAM_IF
         /// <param name="e"></param>
         private void btnStartTest_Click(object sender, EventArgs e)
         {
-            // If checkRIDIC fails, nothing has been stopped or opened yet, so returning here needs
+            // If checkLockFiles fails, nothing has been stopped or opened yet, so returning here needs
             // no cleanup.
-            if (! checkRIDIC())
+            if (! checkLockFiles())
             {
                 return;
             }
@@ -180,7 +180,7 @@ namespace CR_CAM_IF
                     SetScreenTestResult((NtdDefine.TestResult)START_MENU_SHORT_HEIGHT); //ボタンを初期状態にするため。
                     //「起動入力Cueの受信ハンドラ」を登録する。
                     this.startHandlingForReceivingStartInspectionCue();
-                    this.deleteRIDIC();
+                    this.deleteTestingLockFile();
                     return;
                 }
             }
@@ -208,7 +208,7 @@ namespace CR_CAM_IF
                     Application.DoEvents();
                     //「起動入力Cueの受信ハンドラ」を登録する。
                     this.startHandlingForReceivingStartInspectionCue();
-                    this.deleteRIDIC();
+                    this.deleteTestingLockFile();
                     return; //検査終了
                 }
                 comIRNOP = new NtdCommunicateIRNOP(Program.clsMngApp.application.ComPortIRNOP.get());
@@ -223,7 +223,7 @@ namespace CR_CAM_IF
                     Application.DoEvents();
                     //「起動入力Cueの受信ハンドラ」を登録する。
                     this.startHandlingForReceivingStartInspectionCue();
-                    this.deleteRIDIC();
+                    this.deleteTestingLockFile();
                     return;//検査終了
                 }
             }
@@ -339,7 +339,7 @@ namespace CR_CAM_IF
                 // These static fields of NtdErrorCodeFR are reassigned every iteration, because
                 // SummaryCsv is rebuilt by InitSummaryCsv and error codes from the previous
                 // iteration must not carry over.
-                WeldaRa.NtdErrorCodeFR.SYSTEM_NO_ERROR_CODE = "61";
+                WeldaRa.NtdErrorCodeFR.SYSTEM_NO_ERROR_CODE = Define.SYSTEM_NO_ERROR_CODE;
                 // 過去のエラーコードを消去
                 WeldaRa.NtdErrorCodeFR.clearFirstErrorCode();
                 // 最後のエラーコードを消去
@@ -364,7 +364,7 @@ namespace CR_CAM_IF
                 // The directory date is parsed back from the "yyyy/MM/dd HH:mm" header string, so
                 // it has minute precision and matches exactly what is logged. Parsing uses the
                 // current culture.
-                makeInspectDirecotry(DateTime.Parse(SummaryCsv.Header["Date"].ToString()));
+                makeInspectDirectory(DateTime.Parse(SummaryCsv.Header["Date"].ToString()));
 
                 // On the first iteration the serial number is usually still empty here; it is
                 // filled by the scan step below. Later iterations reuse it.
@@ -490,13 +490,13 @@ namespace CR_CAM_IF
                 timeStatus.Dispose();
 
 
-                String absoluteFilePathCSVLog, absoluteFilePathDmWLog;
+                String detailsLogFilePath, summaryCsvFilePath;
                 // The log is written only after all SummaryCsv headers above have been set;
                 // saveCabinet then uses the returned paths.
-                WriteTestLog(Program.clsLogWriterString.GetLog(), out absoluteFilePathCSVLog, out absoluteFilePathDmWLog);
+                WriteTestLog(Program.clsLogWriterString.GetLog(), out detailsLogFilePath, out summaryCsvFilePath);
 
                 // シリアル番号順登録ファイルへ登録
-                saveCabinet(absoluteFilePathCSVLog, absoluteFilePathDmWLog);
+                saveCabinet(detailsLogFilePath, summaryCsvFilePath);
 
                 // On OK the error list is cleared, so the block below only shows an NG code when
                 // errors were collected during this run.
@@ -546,9 +546,9 @@ namespace CR_CAM_IF
 
             btnStartTest.Focus();
 
-            // deleteRIDIC runs after the state has returned to SystemWaiting and the button is
-            // unlocked, pairing with the checkRIDIC done at the start.
-            this.deleteRIDIC() ;
+            // deleteTestingLockFile runs after the state has returned to SystemWaiting and the button is
+            // unlocked, pairing with the checkLockFiles done at the start.
+            this.deleteTestingLockFile() ;
 
             
             Application.DoEvents();

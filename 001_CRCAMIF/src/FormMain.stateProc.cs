@@ -47,7 +47,7 @@ namespace CR_CAM_IF
 						// ErrorLocation codes are grouped by area: 1xx for result and log steps,
 						// 2xx for the interface unit, and 3xx, 4xx and 5xx for the IN, OL and OR
 						// cameras.
-						seq.ErrorLocation							= 102;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_RESULT_CHECKDUTCONNECTION;
 						// Title labels can wrap over two lines on screen. CRLF is replaced with a
 						// space so the title passed to the sequence stays on one line.
 						seq.sequenceTitle							= this.lblTitle_Result_CheckDUTConnection.Text.Replace("\r\n", " ");
@@ -87,7 +87,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionResultCheckIRNOPConnection seq	= new clsInspectionResultCheckIRNOPConnection();
-						seq.ErrorLocation							= 103;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_RESULT_CHECKIRNOPCONNECTION;
 						seq.sequenceTitle							= this.lblTitle_Result_CheckIRNOPConnection.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -112,7 +112,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionResultGetModuleInfo seq		= new clsInspectionResultGetModuleInfo();
-						seq.ErrorLocation							= 104;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_RESULT_GETMODULEINFO;
 						seq.sequenceTitle							= this.lblTitle_Result_GetModuleInfo.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -134,7 +134,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionResultWriteSerialNumber seq	= new clsInspectionResultWriteSerialNumber();
-						seq.ErrorLocation							= 105;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_RESULT_WRITESERIALNUMBER;
 						seq.sequenceTitle							= this.lblTitle_Result_WriteSerialNumber.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -156,7 +156,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionResultWriteInspectionLogStart seq = new clsInspectionResultWriteInspectionLogStart();
-						seq.ErrorLocation = 106;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_RESULT_WRITEINSPECTIONLOGSTART;
 						seq.sequenceTitle = this.lblTitle_Result_WriteInspectionLogStart.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -178,7 +178,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceCheckBattery seq		= new clsInspectionInterFaceCheckBattery();
-						seq.ErrorLocation							= 201;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_CHECKBATTERY;
 						seq.sequenceTitle							= this.lblTitle_InterFace_CheckBattery.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -206,7 +206,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceWaitHandling seq		= new clsInspectionInterFaceWaitHandling();
-						seq.ErrorLocation							= 202;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_WAITHANDLING;
 						seq.sequenceTitle							= this.lblTitle_InterFace_WaitHandling.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -230,7 +230,7 @@ namespace CR_CAM_IF
 						clsInspectionInterFaceCheckHeadphone seq	= new clsInspectionInterFaceCheckHeadphone();
 						// The R headphone check uses ErrorLocation 204 and the L check uses 203.
 						// The case order here does not follow the numbering.
-						seq.ErrorLocation							= 204;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_CHECKHEADPHONER;
 						seq.sequenceTitle							= this.lblTitle_InterFace_CheckHeadphoneR.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -261,7 +261,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceCheckHeadphone seq	= new clsInspectionInterFaceCheckHeadphone();
-						seq.ErrorLocation							= 203;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_CHECKHEADPHONEL;
 						seq.sequenceTitle							= this.lblTitle_InterFace_CheckHeadphoneL.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -287,7 +287,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceCheckMic seq			= new clsInspectionInterFaceCheckMic();
-						seq.ErrorLocation							= 205;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_CHECKMIC;
 						seq.sequenceTitle							= this.lblTitle_InterFace_CheckMic.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -313,7 +313,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceRegistryInspectionItems seq		= new clsInspectionInterFaceRegistryInspectionItems();
-						seq.ErrorLocation										= 206;
+						seq.ErrorLocation										= Define.ERROR_LOCATION_INSPECTION_INTERFACE_REGISTRYINSPECTIONITEMS;
 						seq.sequenceTitle										= this.lblTitle_InterFace_RegistryInspectionItems.Text.Replace("\r\n", " ");
 						seq.ownControl											= this;
 						seq.Logger												= Program.clsLogger;
@@ -335,7 +335,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceCheckIR seq			= new clsInspectionInterFaceCheckIR();
-						seq.ErrorLocation							= 207;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_CHECKIR;
 						seq.sequenceTitle							= this.lblTitle_InterFace_CheckIR.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -370,7 +370,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionInterFaceCheckFANG seq			= new clsInspectionInterFaceCheckFANG();
-						seq.ErrorLocation							= 208;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_INTERFACE_CHECKFANG;
 						seq.sequenceTitle							= this.lblTitle_InterFace_CheckFANG.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -392,7 +392,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraGetTestImage seq = new clsInspectionCameraGetTestImage();
-						seq.ErrorLocation = 302;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_GETTESTIMAGECHART;
 						seq.sequenceTitle							= this.lblTitle_Camera_GetTestImageCHART.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -409,7 +409,7 @@ namespace CR_CAM_IF
 						// imageIndex layout: WHITE IN, OL and OR are 0, 1 and 2, and CHART IN, OL
 						// and OR are 3, 4 and 5. The visual inspection step reads
 						// visualInspectionResults in this same order.
-						seq.imageIndex = 3;
+						seq.imageIndex = Define.IMAGE_INDEX_CHART_IN;
 						seq.picImage = this.pbChart_IN;
 						// Convert.ToInt32 returns 0 for a missing key, which leaves debug mode
 						// off. A value that is not a number throws a FormatException.
@@ -438,7 +438,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckOpticalAxisGaps seq = new clsInspectionCameraCheckOpticalAxisGaps();
-						seq.ErrorLocation							= 304;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKOPTICALAXISGAPS;
 						// The IN, OL and OR steps share one title label for each kind of check.
 						// Only the result label and the ErrorLocation differ between cameras.
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckOpticalAxisGaps.Text.Replace("\r\n", " ");
@@ -452,7 +452,7 @@ namespace CR_CAM_IF
 						// This step works on the image already loaded into pbChart_IN, so the IN
 						// CHART capture must run first.
 						seq.picChart								= this.pbChart_IN;
-						seq.imageIndex								= 3;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_IN;
 						// The optical axis check uses a standard chart setting and a rectangle
 						// configured separately for each camera. Passing the wrong camera's
 						// setting would measure against the wrong reference.
@@ -472,7 +472,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckResolution seq = new clsInspectionCameraCheckResolution();
-						seq.ErrorLocation							= 305;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKRESOLUTION;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckResolution.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -482,7 +482,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_IN;
-						seq.imageIndex								= 3;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_IN;
 						// There is one NG white-area percentage for the centre and for each of six
 						// edge positions, plus one binarization level, all set separately for IN,
 						// OL and OR.
@@ -508,7 +508,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckColor seq = new clsInspectionCameraCheckColor();
-						seq.ErrorLocation							= 306;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKCOLOR;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckColor.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -518,7 +518,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_IN;
-						seq.imageIndex								= 3;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_IN;
 						// The colour thresholds are passed as parameter objects without a get
 						// call, unlike the scalar parameters above.
 						seq.Inspection_Camera_CheckColorRed_Threshold	= Program.clsMng.parameter.Inspection_Camera_IN_CheckColorRed_Threshold;
@@ -540,7 +540,7 @@ namespace CR_CAM_IF
 						clsInspectionCameraGetTestImage seq = new clsInspectionCameraGetTestImage();
 						// WHITE captures use the 301, 401 and 501 codes and CHART captures use
 						// 302, 402 and 502, even though CHART runs first in this switch.
-						seq.ErrorLocation = 301;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_GETTESTIMAGEWHITE;
 						seq.sequenceTitle							= this.lblTitle_Camera_GetTestImageWHITE.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -551,7 +551,7 @@ namespace CR_CAM_IF
 						seq.inspectProperty = inspectProperty;
 						seq.getTestImagePath = inspectProperty.Inspection_Camera_IN_GetTestImage_WHITE_Path;
 						seq.getTestImageId = "IN-WHITE";
-						seq.imageIndex = 0;
+						seq.imageIndex = Define.IMAGE_INDEX_WHITE_IN;
 						seq.picImage = this.pbWhite_IN;
 						seq.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_White_IN"];
 						if( Convert.ToInt32( ConfigurationSettings.AppSettings["IsSequenceDebugMode_White"] ) == 1 )
@@ -574,7 +574,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckStain seq			= new clsInspectionCameraCheckStain();
-						seq.ErrorLocation							= 303;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_CHECKSTAIN;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckStain.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -585,7 +585,7 @@ namespace CR_CAM_IF
 						seq.inspectProperty							= inspectProperty;
 						// The stain check reads the WHITE image at index 0 from pbWhite_IN, so the
 						// IN WHITE capture must run before it.
-						seq.imageIndex								= 0;
+						seq.imageIndex								= Define.IMAGE_INDEX_WHITE_IN;
 						seq.picWhite								= this.pbWhite_IN;
 						// Stain detection is tuned by a stain count limit, source and destination
 						// gamma values, a radius step limit, a blur size, a minimum skip area, an
@@ -612,7 +612,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraGetTestImage seq = new clsInspectionCameraGetTestImage();
-						seq.ErrorLocation = 402;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_GETTESTIMAGECHART;
 						seq.sequenceTitle							= this.lblTitle_Camera_GetTestImageCHART.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -623,7 +623,7 @@ namespace CR_CAM_IF
 						seq.inspectProperty = inspectProperty;
 						seq.getTestImagePath = inspectProperty.Inspection_Camera_OL_GetTestImage_CHART_Path;
 						seq.getTestImageId = "OL-CHART";
-						seq.imageIndex = 4;
+						seq.imageIndex = Define.IMAGE_INDEX_CHART_OL;
 						seq.picImage = this.pbChart_OL;
 						seq.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_Chart_OL"];
 						if( Convert.ToInt32( ConfigurationSettings.AppSettings["IsSequenceDebugMode_Chart"] ) == 1 )
@@ -646,7 +646,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckOpticalAxisGaps seq = new clsInspectionCameraCheckOpticalAxisGaps();
-						seq.ErrorLocation							= 404;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKOPTICALAXISGAPS;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckOpticalAxisGaps.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -656,7 +656,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_OL;
-						seq.imageIndex								= 4;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_OL;
 						seq.Inspection_Camera_StandardChartSetting	= Program.clsMng.parameter.Inspection_Camera_StandardChartSetting_OL;
 						seq.Inspection_Camera_CheckOpticalAxisGaps_Rect = Program.clsMng.parameter.Inspection_Camera_OL_CheckOpticalAxisGaps_Rect;
 						seq.visualInspectionResults					= visualInspectionResults;
@@ -673,7 +673,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckResolution seq = new clsInspectionCameraCheckResolution();
-						seq.ErrorLocation							= 405;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKRESOLUTION;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckResolution.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -683,7 +683,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_OL;
-						seq.imageIndex								= 4;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_OL;
 						seq.Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter		= Program.clsMng.parameter.Inspection_Camera_OL_CheckResolution_NGWhiteAreaPercentCenter.get(0.0);
 						seq.Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopLeft		= Program.clsMng.parameter.Inspection_Camera_OL_CheckResolution_NGWhiteAreaPercentTopLeft.get(0.0);
 						seq.Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopCenter	= Program.clsMng.parameter.Inspection_Camera_OL_CheckResolution_NGWhiteAreaPercentTopCenter.get(0.0);
@@ -706,7 +706,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckColor seq = new clsInspectionCameraCheckColor();
-						seq.ErrorLocation							= 406;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKCOLOR;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckColor.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -716,7 +716,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_OL;
-						seq.imageIndex								= 4;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_OL;
 						seq.Inspection_Camera_CheckColorRed_Threshold	= Program.clsMng.parameter.Inspection_Camera_OL_CheckColorRed_Threshold;
 						seq.Inspection_Camera_CheckColorGreen_Threshold	= Program.clsMng.parameter.Inspection_Camera_OL_CheckColorGreen_Threshold;
 						seq.Inspection_Camera_CheckColorBlue_Threshold	= Program.clsMng.parameter.Inspection_Camera_OL_CheckColorBlue_Threshold;
@@ -734,7 +734,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraGetTestImage seq = new clsInspectionCameraGetTestImage();
-						seq.ErrorLocation = 401;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_GETTESTIMAGEWHITE;
 						seq.sequenceTitle							= this.lblTitle_Camera_GetTestImageWHITE.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -745,7 +745,7 @@ namespace CR_CAM_IF
 						seq.inspectProperty = inspectProperty;
 						seq.getTestImagePath = inspectProperty.Inspection_Camera_OL_GetTestImage_WHITE_Path;
 						seq.getTestImageId = "OL-WHITE";
-						seq.imageIndex = 1;
+						seq.imageIndex = Define.IMAGE_INDEX_WHITE_OL;
 						seq.picImage = this.pbWhite_OL;
 						seq.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_White_OL"];
 						if( Convert.ToInt32( ConfigurationSettings.AppSettings["IsSequenceDebugMode_White"] ) == 1 )
@@ -768,7 +768,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckStain seq			= new clsInspectionCameraCheckStain();
-						seq.ErrorLocation							= 403;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_CHECKSTAIN;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckStain.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -777,7 +777,7 @@ namespace CR_CAM_IF
 						seq.lblResult								= this.lblResult_Camera_OL_CheckStain;
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
-						seq.imageIndex								= 1;
+						seq.imageIndex								= Define.IMAGE_INDEX_WHITE_OL;
 						seq.picWhite								= this.pbWhite_OL;
 						seq.Inspection_Camera_CheckStain_NGStainNum						= Program.clsMng.parameter.Inspection_Camera_OL_CheckStain_NGStainNum.get(0);
 						seq.Inspection_Camera_CheckStain_SrcGamma						= Program.clsMng.parameter.Inspection_Camera_OL_CheckStain_SrcGamma.get(0.0);
@@ -801,7 +801,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraGetTestImage seq = new clsInspectionCameraGetTestImage();
-						seq.ErrorLocation = 502;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_GETTESTIMAGECHART;
 						seq.sequenceTitle							= this.lblTitle_Camera_GetTestImageCHART.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -812,7 +812,7 @@ namespace CR_CAM_IF
 						seq.inspectProperty = inspectProperty;
 						seq.getTestImagePath = inspectProperty.Inspection_Camera_OR_GetTestImage_CHART_Path;
 						seq.getTestImageId = "OR-CHART";
-						seq.imageIndex = 5;
+						seq.imageIndex = Define.IMAGE_INDEX_CHART_OR;
 						seq.picImage = this.pbChart_OR;
 						seq.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_Chart_OR"];
 						if( Convert.ToInt32( ConfigurationSettings.AppSettings["IsSequenceDebugMode_Chart"] ) == 1 )
@@ -835,7 +835,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckOpticalAxisGaps seq = new clsInspectionCameraCheckOpticalAxisGaps();
-						seq.ErrorLocation							= 504;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKOPTICALAXISGAPS;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckOpticalAxisGaps.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -845,7 +845,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_OR;
-						seq.imageIndex								= 5;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_OR;
 						seq.Inspection_Camera_StandardChartSetting	= Program.clsMng.parameter.Inspection_Camera_StandardChartSetting_OR;
 						seq.Inspection_Camera_CheckOpticalAxisGaps_Rect = Program.clsMng.parameter.Inspection_Camera_OR_CheckOpticalAxisGaps_Rect;
 						seq.visualInspectionResults					= visualInspectionResults;
@@ -862,7 +862,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckResolution seq = new clsInspectionCameraCheckResolution();
-						seq.ErrorLocation							= 505;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKRESOLUTION;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckResolution.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -872,7 +872,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_OR;
-						seq.imageIndex								= 5;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_OR;
 						seq.Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter		= Program.clsMng.parameter.Inspection_Camera_OR_CheckResolution_NGWhiteAreaPercentCenter.get(0.0);
 						seq.Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopLeft		= Program.clsMng.parameter.Inspection_Camera_OR_CheckResolution_NGWhiteAreaPercentTopLeft.get(0.0);
 						seq.Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopCenter	= Program.clsMng.parameter.Inspection_Camera_OR_CheckResolution_NGWhiteAreaPercentTopCenter.get(0.0);
@@ -895,7 +895,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckColor seq = new clsInspectionCameraCheckColor();
-						seq.ErrorLocation							= 506;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKCOLOR;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckColor.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -905,7 +905,7 @@ namespace CR_CAM_IF
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
 						seq.picChart								= this.pbChart_OR;
-						seq.imageIndex								= 5;
+						seq.imageIndex								= Define.IMAGE_INDEX_CHART_OR;
 						seq.Inspection_Camera_CheckColorRed_Threshold	= Program.clsMng.parameter.Inspection_Camera_OR_CheckColorRed_Threshold;
 						seq.Inspection_Camera_CheckColorGreen_Threshold	= Program.clsMng.parameter.Inspection_Camera_OR_CheckColorGreen_Threshold;
 						seq.Inspection_Camera_CheckColorBlue_Threshold	= Program.clsMng.parameter.Inspection_Camera_OR_CheckColorBlue_Threshold;
@@ -923,7 +923,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraGetTestImage seq = new clsInspectionCameraGetTestImage();
-						seq.ErrorLocation = 501;
+						seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_GETTESTIMAGEWHITE;
 						seq.sequenceTitle							= this.lblTitle_Camera_GetTestImageWHITE.Text.Replace("\r\n", " ");
 						seq.ownControl = this;
 						seq.Logger = Program.clsLogger;
@@ -934,7 +934,7 @@ namespace CR_CAM_IF
 						seq.inspectProperty = inspectProperty;
 						seq.getTestImagePath = inspectProperty.Inspection_Camera_OR_GetTestImage_WHITE_Path;
 						seq.getTestImageId = "OR-WHITE";
-						seq.imageIndex = 2;
+						seq.imageIndex = Define.IMAGE_INDEX_WHITE_OR;
 						seq.picImage = this.pbWhite_OR;
 						seq.DebugGetTestImagePath = ConfigurationSettings.AppSettings["DebugGetTestImagePath_White_OR"];
 						if( Convert.ToInt32( ConfigurationSettings.AppSettings["IsSequenceDebugMode_White"] ) == 1 )
@@ -955,7 +955,7 @@ namespace CR_CAM_IF
 					{
 						// シーケンスを実行
 						clsInspectionCameraCheckStain seq			= new clsInspectionCameraCheckStain();
-						seq.ErrorLocation							= 503;
+						seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_CHECKSTAIN;
 						seq.sequenceTitle							= this.lblTitle_Camera_CheckStain.Text.Replace("\r\n", " ");
 						seq.ownControl								= this;
 						seq.Logger									= Program.clsLogger;
@@ -964,7 +964,7 @@ namespace CR_CAM_IF
 						seq.lblResult								= this.lblResult_Camera_OR_CheckStain;
 						seq.SummaryCsv								= SummaryCsv;
 						seq.inspectProperty							= inspectProperty;
-						seq.imageIndex								= 2;
+						seq.imageIndex								= Define.IMAGE_INDEX_WHITE_OR;
 						seq.picWhite								= this.pbWhite_OR;
 						seq.Inspection_Camera_CheckStain_NGStainNum						= Program.clsMng.parameter.Inspection_Camera_OR_CheckStain_NGStainNum.get(0);
 						seq.Inspection_Camera_CheckStain_SrcGamma						= Program.clsMng.parameter.Inspection_Camera_OR_CheckStain_SrcGamma.get(0.0);
@@ -990,7 +990,7 @@ namespace CR_CAM_IF
 					clsInspectionCameraCalibrateParallax seq	= new clsInspectionCameraCalibrateParallax();
 					// Parallax calibration is numbered 507, in the OR camera range, even though it
 					// uses images from more than one camera.
-					seq.ErrorLocation							= 507;
+					seq.ErrorLocation							= Define.ERROR_LOCATION_INSPECTION_CAMERA_CALIBRATEPARALLAX;
 					seq.sequenceTitle							= this.lblTitle_Camera_CalibrateParallax.Text.Replace("\r\n", " ");
 					seq.ownControl								= this;
 					seq.Logger									= Program.clsLogger;
@@ -1064,7 +1064,7 @@ namespace CR_CAM_IF
 				clsInspectionCameraDeleteTestImage seq = new clsInspectionCameraDeleteTestImage();
 				// The test image deletion steps use codes ending in 08 for IN, OL and OR, and they
 				// share one title label.
-				seq.ErrorLocation = 308;
+				seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_IN_DELETETESTIMAGE;
 				seq.sequenceTitle							= this.lblTitle_Camera_DeleteTestImage.Text.Replace("\r\n", " ");
                 seq.ownControl = this;
                 seq.Logger = Program.clsLogger;
@@ -1086,7 +1086,7 @@ namespace CR_CAM_IF
 			{
 				// シーケンスを実行
 				clsInspectionCameraDeleteTestImage seq = new clsInspectionCameraDeleteTestImage();
-				seq.ErrorLocation = 408;
+				seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_OL_DELETETESTIMAGE;
 				seq.sequenceTitle							= this.lblTitle_Camera_DeleteTestImage.Text.Replace("\r\n", " ");
                 seq.ownControl = this;
                 seq.Logger = Program.clsLogger;
@@ -1108,7 +1108,7 @@ namespace CR_CAM_IF
 			{
 				// シーケンスを実行
 				clsInspectionCameraDeleteTestImage seq = new clsInspectionCameraDeleteTestImage();
-				seq.ErrorLocation = 508;
+				seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_CAMERA_OR_DELETETESTIMAGE;
 				seq.sequenceTitle							= this.lblTitle_Camera_DeleteTestImage.Text.Replace("\r\n", " ");
                 seq.ownControl = this;
                 seq.Logger = Program.clsLogger;
@@ -1130,7 +1130,7 @@ namespace CR_CAM_IF
 			{
 				// シーケンスを実行
 				clsInspectionResultWriteInspectionLogOKNG seq = new clsInspectionResultWriteInspectionLogOKNG();
-				seq.ErrorLocation = 108;
+				seq.ErrorLocation = Define.ERROR_LOCATION_INSPECTION_RESULT_WRITEINSPECTIONLOGOKNG;
 				seq.sequenceTitle							= this.lblTitle_Result_WriteInspectionLogOKNG.Text.Replace("\r\n", " ");
                 seq.ownControl = this;
                 seq.Logger = Program.clsLogger;
@@ -1170,7 +1170,7 @@ namespace CR_CAM_IF
 			case stateType.Inspection_Result_ScanSerialNumber:
 			{
 				// スキャン開始。
-				Program.clsLogger.WriteWithDateTime( NtdUtility.createSeqTitle( this.lblTitle_Result_ScanSerialNumber.Text.Replace("\r\n", " "), 101 ) + Environment.NewLine );
+				Program.clsLogger.WriteWithDateTime( NtdUtility.createSeqTitle( this.lblTitle_Result_ScanSerialNumber.Text.Replace("\r\n", " "), Define.ERROR_LOCATION_INSPECTION_RESULT_SCANSERIALNUMBER ) + Environment.NewLine );
 				if( Program.clsMng.sequence.Sequence.Inspection_Result_ScanSerialNumber )
 				{
 					// The barcode state is cleared before focusing txtBarcode, so that input left
@@ -1233,7 +1233,7 @@ namespace CR_CAM_IF
 				case stateType.Inspection_Result_VisualInspect:
 					{
 						// シーケンスを実行
-						Program.clsLogger.WriteWithDateTime( NtdUtility.createSeqTitle( this.lblTitle_Result_VisualInspect.Text.Replace("\r\n", " "), 107 ) + Environment.NewLine );
+						Program.clsLogger.WriteWithDateTime( NtdUtility.createSeqTitle( this.lblTitle_Result_VisualInspect.Text.Replace("\r\n", " "), Define.ERROR_LOCATION_INSPECTION_RESULT_VISUALINSPECT ) + Environment.NewLine );
 						if( Program.clsMng.sequence.Sequence.Inspection_Result_VisualInspect )
 						{
 							ShowModalWindowAtMainThreadDelegate showModalWindowAtMainThreadDelegate		= new ShowModalWindowAtMainThreadDelegate( showModalWindowAtMainThread );
@@ -1254,7 +1254,7 @@ namespace CR_CAM_IF
 							bool isThisViewNG			= false;	// 目視N出力用
 							// Slots 0–2 are WHITE IN, OL and OR, and slots 3–5 are CHART IN, OL
 							// and OR, following the imageIndex layout used by the capture steps.
-							for( int i=0; i<6; i++ )
+							for( int i=0; i<Define.IMAGE_INDEX_COUNT; i++ )
 							{
 								isThisViewNG			= false;	// 目視N出力用
 								// 文字列作成
@@ -1295,12 +1295,12 @@ namespace CR_CAM_IF
 								{
 									// A WHITE NG sets bit 2 for its camera and a CHART NG sets bit
 									// 1. A camera failing both images gets 3.
-									if( i == 0 )		view_IN |= 2;
-									else if( i == 1 )	view_OL |= 2;
-									else if( i == 2 )	view_OR |= 2;
-									else if( i == 3 )	view_IN |= 1;
-									else if( i == 4 )	view_OL |= 1;
-									else if( i == 5 )	view_OR |= 1;
+									if( i == Define.IMAGE_INDEX_WHITE_IN )		view_IN |= 2;
+									else if( i == Define.IMAGE_INDEX_WHITE_OL )	view_OL |= 2;
+									else if( i == Define.IMAGE_INDEX_WHITE_OR )	view_OR |= 2;
+									else if( i == Define.IMAGE_INDEX_CHART_IN )	view_IN |= 1;
+									else if( i == Define.IMAGE_INDEX_CHART_OL )	view_OL |= 1;
+									else if( i == Define.IMAGE_INDEX_CHART_OR )	view_OR |= 1;
 
 									// Any single NG, automatic or manual, fails the whole visual
 									// inspection.
@@ -1310,11 +1310,11 @@ namespace CR_CAM_IF
 								ret						= ret + str;
 								// The output has two lines of three entries each, WHITE first and
 								// then CHART, for example "AO, AN, HO" + newline + "AO, -, AO".
-								if( i == 2 )
+								if( i == Define.IMAGE_INDEX_WHITE_OR )
 								{
 									ret					= ret + Environment.NewLine;
 								}
-								else if( i == 5 )
+								else if( i == Define.IMAGE_INDEX_CHART_OR )
 								{
 									// Breaking on the last slot stops a trailing ", " from being
 									// added.

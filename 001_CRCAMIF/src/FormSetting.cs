@@ -17,11 +17,11 @@ namespace CR_CAM_IF
         private GroupBox groupBox1;
         private Button btnClear;
         private Panel panel8;
-        private Label lblCearSettingCount5;
-        private Label lblCearSettingCount4;
-        private Label lblCearSettingCount3;
+        private Label lblClearSettingCount5;
+        private Label lblClearSettingCount4;
+        private Label lblClearSettingCount3;
         private Label label11;
-        private Label lblCearSettingCount1;
+        private Label lblClearSettingCount1;
         private Label label29;
         private Label label30;
         private Label label31;
@@ -39,13 +39,13 @@ namespace CR_CAM_IF
         private TextBox txtLoopSettingCount;
         private GroupBox groupBox4;
         private CheckBox chkNGSettingEnable;
-        private Label lblCearSettingCount7;
-        private Label lblCearSettingCount6;
+        private Label lblClearSettingCount7;
+        private Label lblClearSettingCount6;
         private Label label19;
         private Label label17;
-        private Label lblCearSettingCountHO;
+        private Label lblClearSettingCountHO;
         private Label label1;
-        private Label lblCearSettingCount2;
+        private Label lblClearSettingCount2;
         private GroupBox groupBox8;
         private ComboBox cmbComPortIRNOP;
         private Label label2;
@@ -80,17 +80,17 @@ namespace CR_CAM_IF
             this.groupBox1 = new System.Windows.Forms.GroupBox();
             this.btnClear = new System.Windows.Forms.Button();
             this.panel8 = new System.Windows.Forms.Panel();
-            this.lblCearSettingCount7 = new System.Windows.Forms.Label();
-            this.lblCearSettingCount6 = new System.Windows.Forms.Label();
-            this.lblCearSettingCount5 = new System.Windows.Forms.Label();
-            this.lblCearSettingCount4 = new System.Windows.Forms.Label();
-            this.lblCearSettingCount3 = new System.Windows.Forms.Label();
-            this.lblCearSettingCountHO = new System.Windows.Forms.Label();
-            this.lblCearSettingCount2 = new System.Windows.Forms.Label();
+            this.lblClearSettingCount7 = new System.Windows.Forms.Label();
+            this.lblClearSettingCount6 = new System.Windows.Forms.Label();
+            this.lblClearSettingCount5 = new System.Windows.Forms.Label();
+            this.lblClearSettingCount4 = new System.Windows.Forms.Label();
+            this.lblClearSettingCount3 = new System.Windows.Forms.Label();
+            this.lblClearSettingCountHO = new System.Windows.Forms.Label();
+            this.lblClearSettingCount2 = new System.Windows.Forms.Label();
             this.label19 = new System.Windows.Forms.Label();
             this.label17 = new System.Windows.Forms.Label();
             this.label11 = new System.Windows.Forms.Label();
-            this.lblCearSettingCount1 = new System.Windows.Forms.Label();
+            this.lblClearSettingCount1 = new System.Windows.Forms.Label();
             this.label29 = new System.Windows.Forms.Label();
             this.label1 = new System.Windows.Forms.Label();
             this.label30 = new System.Windows.Forms.Label();
@@ -166,17 +166,17 @@ namespace CR_CAM_IF
             // panel8
             // 
             this.panel8.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.panel8.Controls.Add(this.lblCearSettingCount7);
-            this.panel8.Controls.Add(this.lblCearSettingCount6);
-            this.panel8.Controls.Add(this.lblCearSettingCount5);
-            this.panel8.Controls.Add(this.lblCearSettingCount4);
-            this.panel8.Controls.Add(this.lblCearSettingCount3);
-            this.panel8.Controls.Add(this.lblCearSettingCountHO);
-            this.panel8.Controls.Add(this.lblCearSettingCount2);
+            this.panel8.Controls.Add(this.lblClearSettingCount7);
+            this.panel8.Controls.Add(this.lblClearSettingCount6);
+            this.panel8.Controls.Add(this.lblClearSettingCount5);
+            this.panel8.Controls.Add(this.lblClearSettingCount4);
+            this.panel8.Controls.Add(this.lblClearSettingCount3);
+            this.panel8.Controls.Add(this.lblClearSettingCountHO);
+            this.panel8.Controls.Add(this.lblClearSettingCount2);
             this.panel8.Controls.Add(this.label19);
             this.panel8.Controls.Add(this.label17);
             this.panel8.Controls.Add(this.label11);
-            this.panel8.Controls.Add(this.lblCearSettingCount1);
+            this.panel8.Controls.Add(this.lblClearSettingCount1);
             this.panel8.Controls.Add(this.label29);
             this.panel8.Controls.Add(this.label1);
             this.panel8.Controls.Add(this.label30);
@@ -187,96 +187,96 @@ namespace CR_CAM_IF
             this.panel8.Size = new System.Drawing.Size(529, 45);
             this.panel8.TabIndex = 52;
             // 
-            // lblCearSettingCount7
+            // lblClearSettingCount7
             // 
-            this.lblCearSettingCount7.AutoEllipsis = true;
-            this.lblCearSettingCount7.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount7.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount7.Location = new System.Drawing.Point(461, 21);
-            this.lblCearSettingCount7.Name = "lblCearSettingCount7";
-            this.lblCearSettingCount7.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount7.TabIndex = 24;
-            this.lblCearSettingCount7.Text = "9999";
-            this.lblCearSettingCount7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount7.AutoEllipsis = true;
+            this.lblClearSettingCount7.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount7.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount7.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount7.Location = new System.Drawing.Point(461, 21);
+            this.lblClearSettingCount7.Name = "lblClearSettingCount7";
+            this.lblClearSettingCount7.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount7.TabIndex = 24;
+            this.lblClearSettingCount7.Text = "9999";
+            this.lblClearSettingCount7.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCount6
+            // lblClearSettingCount6
             // 
-            this.lblCearSettingCount6.AutoEllipsis = true;
-            this.lblCearSettingCount6.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount6.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount6.Location = new System.Drawing.Point(395, 21);
-            this.lblCearSettingCount6.Name = "lblCearSettingCount6";
-            this.lblCearSettingCount6.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount6.TabIndex = 24;
-            this.lblCearSettingCount6.Text = "9999";
-            this.lblCearSettingCount6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount6.AutoEllipsis = true;
+            this.lblClearSettingCount6.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount6.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount6.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount6.Location = new System.Drawing.Point(395, 21);
+            this.lblClearSettingCount6.Name = "lblClearSettingCount6";
+            this.lblClearSettingCount6.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount6.TabIndex = 24;
+            this.lblClearSettingCount6.Text = "9999";
+            this.lblClearSettingCount6.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCount5
+            // lblClearSettingCount5
             // 
-            this.lblCearSettingCount5.AutoEllipsis = true;
-            this.lblCearSettingCount5.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount5.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount5.Location = new System.Drawing.Point(329, 21);
-            this.lblCearSettingCount5.Name = "lblCearSettingCount5";
-            this.lblCearSettingCount5.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount5.TabIndex = 24;
-            this.lblCearSettingCount5.Text = "9999";
-            this.lblCearSettingCount5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount5.AutoEllipsis = true;
+            this.lblClearSettingCount5.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount5.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount5.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount5.Location = new System.Drawing.Point(329, 21);
+            this.lblClearSettingCount5.Name = "lblClearSettingCount5";
+            this.lblClearSettingCount5.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount5.TabIndex = 24;
+            this.lblClearSettingCount5.Text = "9999";
+            this.lblClearSettingCount5.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCount4
+            // lblClearSettingCount4
             // 
-            this.lblCearSettingCount4.AutoEllipsis = true;
-            this.lblCearSettingCount4.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount4.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount4.Location = new System.Drawing.Point(263, 21);
-            this.lblCearSettingCount4.Name = "lblCearSettingCount4";
-            this.lblCearSettingCount4.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount4.TabIndex = 24;
-            this.lblCearSettingCount4.Text = "9999";
-            this.lblCearSettingCount4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount4.AutoEllipsis = true;
+            this.lblClearSettingCount4.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount4.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount4.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount4.Location = new System.Drawing.Point(263, 21);
+            this.lblClearSettingCount4.Name = "lblClearSettingCount4";
+            this.lblClearSettingCount4.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount4.TabIndex = 24;
+            this.lblClearSettingCount4.Text = "9999";
+            this.lblClearSettingCount4.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCount3
+            // lblClearSettingCount3
             // 
-            this.lblCearSettingCount3.AutoEllipsis = true;
-            this.lblCearSettingCount3.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount3.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount3.Location = new System.Drawing.Point(197, 21);
-            this.lblCearSettingCount3.Name = "lblCearSettingCount3";
-            this.lblCearSettingCount3.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount3.TabIndex = 23;
-            this.lblCearSettingCount3.Text = "9999";
-            this.lblCearSettingCount3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount3.AutoEllipsis = true;
+            this.lblClearSettingCount3.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount3.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount3.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount3.Location = new System.Drawing.Point(197, 21);
+            this.lblClearSettingCount3.Name = "lblClearSettingCount3";
+            this.lblClearSettingCount3.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount3.TabIndex = 23;
+            this.lblClearSettingCount3.Text = "9999";
+            this.lblClearSettingCount3.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCountHO
+            // lblClearSettingCountHO
             // 
-            this.lblCearSettingCountHO.AutoEllipsis = true;
-            this.lblCearSettingCountHO.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCountHO.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCountHO.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCountHO.Location = new System.Drawing.Point(131, 21);
-            this.lblCearSettingCountHO.Name = "lblCearSettingCountHO";
-            this.lblCearSettingCountHO.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCountHO.TabIndex = 22;
-            this.lblCearSettingCountHO.Text = "9999";
-            this.lblCearSettingCountHO.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCountHO.AutoEllipsis = true;
+            this.lblClearSettingCountHO.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCountHO.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCountHO.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCountHO.Location = new System.Drawing.Point(131, 21);
+            this.lblClearSettingCountHO.Name = "lblClearSettingCountHO";
+            this.lblClearSettingCountHO.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCountHO.TabIndex = 22;
+            this.lblClearSettingCountHO.Text = "9999";
+            this.lblClearSettingCountHO.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCount2
+            // lblClearSettingCount2
             // 
-            this.lblCearSettingCount2.AutoEllipsis = true;
-            this.lblCearSettingCount2.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount2.Location = new System.Drawing.Point(66, 21);
-            this.lblCearSettingCount2.Name = "lblCearSettingCount2";
-            this.lblCearSettingCount2.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount2.TabIndex = 22;
-            this.lblCearSettingCount2.Text = "9999";
-            this.lblCearSettingCount2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount2.AutoEllipsis = true;
+            this.lblClearSettingCount2.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount2.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount2.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount2.Location = new System.Drawing.Point(66, 21);
+            this.lblClearSettingCount2.Name = "lblClearSettingCount2";
+            this.lblClearSettingCount2.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount2.TabIndex = 22;
+            this.lblClearSettingCount2.Text = "9999";
+            this.lblClearSettingCount2.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label19
             // 
@@ -317,18 +317,18 @@ namespace CR_CAM_IF
             this.label11.Text = "Error Count";
             this.label11.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
-            // lblCearSettingCount1
+            // lblClearSettingCount1
             // 
-            this.lblCearSettingCount1.AutoEllipsis = true;
-            this.lblCearSettingCount1.BackColor = System.Drawing.Color.White;
-            this.lblCearSettingCount1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
-            this.lblCearSettingCount1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
-            this.lblCearSettingCount1.Location = new System.Drawing.Point(0, 21);
-            this.lblCearSettingCount1.Name = "lblCearSettingCount1";
-            this.lblCearSettingCount1.Size = new System.Drawing.Size(66, 22);
-            this.lblCearSettingCount1.TabIndex = 21;
-            this.lblCearSettingCount1.Text = "9999";
-            this.lblCearSettingCount1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
+            this.lblClearSettingCount1.AutoEllipsis = true;
+            this.lblClearSettingCount1.BackColor = System.Drawing.Color.White;
+            this.lblClearSettingCount1.BorderStyle = System.Windows.Forms.BorderStyle.FixedSingle;
+            this.lblClearSettingCount1.Font = new System.Drawing.Font("ＭＳ ゴシック", 9.75F);
+            this.lblClearSettingCount1.Location = new System.Drawing.Point(0, 21);
+            this.lblClearSettingCount1.Name = "lblClearSettingCount1";
+            this.lblClearSettingCount1.Size = new System.Drawing.Size(66, 22);
+            this.lblClearSettingCount1.TabIndex = 21;
+            this.lblClearSettingCount1.Text = "9999";
+            this.lblClearSettingCount1.TextAlign = System.Drawing.ContentAlignment.MiddleCenter;
             // 
             // label29
             // 
@@ -805,17 +805,17 @@ namespace CR_CAM_IF
             }
             // The counters are shown from the live settings, not the clone, and the save path
             // reads them back from these labels.
-            lblCearSettingCount1.Text = Program.clsMngApp.application.ExecuteTestCount.TOTAL.ToString();
-            lblCearSettingCount2.Text = Program.clsMngApp.application.ExecuteTestCount.OK.ToString();
+            lblClearSettingCount1.Text = Program.clsMngApp.application.ExecuteTestCount.TOTAL.ToString();
+            lblClearSettingCount2.Text = Program.clsMngApp.application.ExecuteTestCount.OK.ToString();
 
-            lblCearSettingCountHO.Text = Program.clsMngApp.application.ExecuteTestCount.HAND_OK.ToString();
+            lblClearSettingCountHO.Text = Program.clsMngApp.application.ExecuteTestCount.HAND_OK.ToString();
 
-            lblCearSettingCount3.Text = Program.clsMngApp.application.ExecuteTestCount.NG.ToString();
-            lblCearSettingCount4.Text = Program.clsMngApp.application.ExecuteTestCount.STOP.ToString();
-            lblCearSettingCount5.Text = Program.clsMngApp.application.ExecuteTestCount.ERROR.ToString();
+            lblClearSettingCount3.Text = Program.clsMngApp.application.ExecuteTestCount.NG.ToString();
+            lblClearSettingCount4.Text = Program.clsMngApp.application.ExecuteTestCount.STOP.ToString();
+            lblClearSettingCount5.Text = Program.clsMngApp.application.ExecuteTestCount.ERROR.ToString();
 
-            lblCearSettingCount6.Text = Program.clsMngApp.application.ExecuteTestCount.CHECKOK.ToString();
-            lblCearSettingCount7.Text = Program.clsMngApp.application.ExecuteTestCount.CHECKNG.ToString();
+            lblClearSettingCount6.Text = Program.clsMngApp.application.ExecuteTestCount.CHECKOK.ToString();
+            lblClearSettingCount7.Text = Program.clsMngApp.application.ExecuteTestCount.CHECKNG.ToString();
 
             chkNGSettingEnable.Checked = Program.clsMngApp.application.NGSetting.get();
 
@@ -889,17 +889,17 @@ namespace CR_CAM_IF
             clsMngClone.application.ExecuteTestCount.CHECKOK = 0;
             clsMngClone.application.ExecuteTestCount.CHECKNG = 0;
 
-            this.lblCearSettingCount1.Text = "0";
-            this.lblCearSettingCount2.Text = "0";
+            this.lblClearSettingCount1.Text = "0";
+            this.lblClearSettingCount2.Text = "0";
 
-            this.lblCearSettingCountHO.Text = "0";
+            this.lblClearSettingCountHO.Text = "0";
 
-            this.lblCearSettingCount3.Text = "0";
-            this.lblCearSettingCount4.Text = "0";
-            this.lblCearSettingCount5.Text = "0";
+            this.lblClearSettingCount3.Text = "0";
+            this.lblClearSettingCount4.Text = "0";
+            this.lblClearSettingCount5.Text = "0";
 
-            this.lblCearSettingCount6.Text = "0";
-            this.lblCearSettingCount7.Text = "0";
+            this.lblClearSettingCount6.Text = "0";
+            this.lblClearSettingCount7.Text = "0";
         }
 
         private void rdoClear4_CheckedChanged(object sender, EventArgs e)
@@ -938,17 +938,17 @@ namespace CR_CAM_IF
                 clsMngClone.application.ClearSetting = SettingApplicationCR_CAM_IF.CLEAR_SETTING.CLEAR_WHEN_START_BUTTON_PUSH;
             }
             // クリアした場合
-            clsMngClone.application.ExecuteTestCount.TOTAL = int.Parse(this.lblCearSettingCount1.Text);
-            clsMngClone.application.ExecuteTestCount.OK = int.Parse(this.lblCearSettingCount2.Text);
+            clsMngClone.application.ExecuteTestCount.TOTAL = int.Parse(this.lblClearSettingCount1.Text);
+            clsMngClone.application.ExecuteTestCount.OK = int.Parse(this.lblClearSettingCount2.Text);
 
-            clsMngClone.application.ExecuteTestCount.HAND_OK = int.Parse(this.lblCearSettingCountHO.Text);
+            clsMngClone.application.ExecuteTestCount.HAND_OK = int.Parse(this.lblClearSettingCountHO.Text);
 
-            clsMngClone.application.ExecuteTestCount.NG = int.Parse(this.lblCearSettingCount3.Text);
-            clsMngClone.application.ExecuteTestCount.STOP = int.Parse(this.lblCearSettingCount4.Text);
-            clsMngClone.application.ExecuteTestCount.ERROR = int.Parse(this.lblCearSettingCount5.Text);
+            clsMngClone.application.ExecuteTestCount.NG = int.Parse(this.lblClearSettingCount3.Text);
+            clsMngClone.application.ExecuteTestCount.STOP = int.Parse(this.lblClearSettingCount4.Text);
+            clsMngClone.application.ExecuteTestCount.ERROR = int.Parse(this.lblClearSettingCount5.Text);
 
-            clsMngClone.application.ExecuteTestCount.CHECKOK = int.Parse(this.lblCearSettingCount6.Text);
-            clsMngClone.application.ExecuteTestCount.CHECKNG = int.Parse(this.lblCearSettingCount7.Text);
+            clsMngClone.application.ExecuteTestCount.CHECKOK = int.Parse(this.lblClearSettingCount6.Text);
+            clsMngClone.application.ExecuteTestCount.CHECKNG = int.Parse(this.lblClearSettingCount7.Text);
 
 
 

@@ -53,7 +53,7 @@ namespace CR_CAM_IF
             clsMng = new ManageSetting(clsMngApp, clsSysLogger);
 
             clsDebug = new FormDebug();
-            Trace.Listeners.Add(new FormMain.MyTraceListener(clsDebug.rtbTrace));
+            Trace.Listeners.Add(new FormMain.TextBoxTraceListener(clsDebug.rtbTrace));
 
             timeProcess_Total = new MioTime();
             timeProcess_ScanSerialNumber = new MioTime();

@@ -445,7 +445,7 @@ namespace CR_CAM_IF
 
             // The summary is written first. A failure there is reported in a message box and
             // swallowed, so the detail log is still attempted.
-            WriteSummrayCsv(strCsvOutputFile);
+            WriteSummaryCsv(strCsvOutputFile);
 
             WriteDetailsLog(strDetailsLogOutputFile, strLogWriter);
         }
@@ -454,7 +454,7 @@ namespace CR_CAM_IF
         /// Creates the same dated output folder as WriteTestLog, using the same config fallback,
         /// without writing any file.
         /// </summary>
-        private void makeInspectDirecotry(DateTime dt)
+        private void makeInspectDirectory(DateTime dt)
         {
             string strTestLogOutputPath = "";
             if (ConfigurationSettings.AppSettings["TestLogOutputPath"] != null)
@@ -475,7 +475,7 @@ namespace CR_CAM_IF
         /// Headers means a file already started that day keeps its old header while gaining rows
         /// with the new layout.
         /// </summary>
-        private void WriteSummrayCsv(string OutputFile)
+        private void WriteSummaryCsv(string OutputFile)
         {
 
             string strHeader = "";
@@ -749,7 +749,7 @@ namespace CR_CAM_IF
         /// LockFile.Testing is only logged and the run goes ahead. Otherwise LockFile.Testing is
         /// created and the run goes ahead only if that works.
         /// </summary>
-        private bool checkRIDIC()
+        private bool checkLockFiles()
         {
             string MessageStr;
             bool ret_bool = true;
@@ -788,7 +788,7 @@ namespace CR_CAM_IF
         /// Removes the testing lock after a run. A lock that is already missing is logged and still
         /// counts as success. Only a failed delete returns false.
         /// </summary>
-        private bool deleteRIDIC()
+        private bool deleteTestingLockFile()
         {
             string MessageStr;
             bool ret_bool = true;

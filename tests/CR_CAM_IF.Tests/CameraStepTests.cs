@@ -44,7 +44,7 @@ namespace CR_CAM_IF.Tests
                 set("sequenceResultManager", new NtdSequenceResultManager(results));
                 DateTime now = DateTime.Now;
                 set("dtNow", now);
-                Station.Call(Form, "makeInspectDirecotry", now);
+                Station.Call(Form, "makeInspectDirectory", now);
                 NtdErrorCodeFR.MESSAGE_FILE = Directory.GetCurrentDirectory() + "\\" + ConfigurationSettings.AppSettings["ErrorDefine.MessageFile"];
                 NtdErrorCodeFR.SUMMARY_CSV = Station.Field<NtdDefine.SummaryCsvStruct>(Form, "SummaryCsv");
                 NtdErrorCodeFR.LOGGER = Program.clsLogger;

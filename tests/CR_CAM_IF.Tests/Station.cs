@@ -121,7 +121,7 @@ namespace CR_CAM_IF.Tests
                 form.Close();
             }
             Program.clsDebug.CloseForm();
-            foreach (TraceListener listener in Trace.Listeners.OfType<FormMain.MyTraceListener>().ToArray())
+            foreach (TraceListener listener in Trace.Listeners.OfType<FormMain.TextBoxTraceListener>().ToArray())
             {
                 Trace.Listeners.Remove(listener);
             }
