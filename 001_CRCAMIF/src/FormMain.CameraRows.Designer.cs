@@ -2,7 +2,7 @@ using ZenneLin;
 namespace CR_CAM_IF
 {
     partial class FormMain {
-        #region FormMain.Designer.cs Partial クラス宣言 パート3
+        #region FormMain.CameraRows.Designer.cs Partial クラス宣言
         /// <summary>
         /// FormMainデザインサポートのコントロールを初期化
         /// </summary>
@@ -748,6 +748,6 @@ namespace CR_CAM_IF
             lblResult_Result_WriteInspectionLogStart.AutoSize = true;
             lblResult_Result_WriteInspectionLogStart.BackColor = System.Drawing.Color.White;
         }
-        #endregion // FormMain.Designer.cs Partial クラス宣言 パート3
+        #endregion // FormMain.CameraRows.Designer.cs Partial クラス宣言
     }
 }
