@@ -16,7 +16,7 @@ Any of --dut/--irnop/--tester may be left out. The line tester sends a start cue
 empty line on stdin (any other stdin line is sent as typed) and whenever the cue file appears
 (it is then deleted). --profile is a JSON object overriding keys of PROFILE below.
 
-Wire format (the project's own; the C# side is 003_WeldaRa/src/NtdComUtil.cs, NtdSerialCom.cs
+Wire format (the project's own; the C# side is WeldaRa/NtdComUtil.cs, NtdSerialCom.cs
 and NtdSerialComReceive.cs). Text lines in UTF-8 ending "\n"; ports raw 8N1, baud rate ignored.
   program -> device   CMD <name>[ <argument>]
   device  -> program  RSP <name> <status>[ <argument>]
