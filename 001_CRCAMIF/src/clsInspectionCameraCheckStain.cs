@@ -178,8 +178,8 @@ namespace CR_CAM_IF
                 //-- 検査画像の端部の輝度を取得する
                 //-- 輝度のDiffを取得して閾値超えでNGとする
                 //----
-                int callBackSmapling = Program.clsMng.parameter.Inspection_Camera_CheckStain_CheckImageEdgeBrightness_SamplingEdgePixel.get(0);
-                int callBackThreshold = Program.clsMng.parameter.Inspection_Camera_CheckStain_CheckImageEdgeBrightness_BrightnessAverageThreshold.get(0);
+                int samplingEdgePixel = Program.clsMng.parameter.Inspection_Camera_CheckStain_CheckImageEdgeBrightness_SamplingEdgePixel.get(0);
+                int brightnessThreshold = Program.clsMng.parameter.Inspection_Camera_CheckStain_CheckImageEdgeBrightness_BrightnessAverageThreshold.get(0);
                 //グレースケール変換
                 IntPtr iplImageGray = MioOpenCVWrapper.cvCreateImage(MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[imageIndex]), MioOpenCVWrapper.IPL_DEPTH_8U, 1);
                 MioOpenCVWrapper.cvCvtColor(inspectProperty.iplImagePtrSrc[imageIndex], iplImageGray, MioOpenCVWrapper.cvCvtColorCode.CV_BGR2GRAY);
@@ -187,15 +187,15 @@ namespace CR_CAM_IF
                 int right = 0, left = 0, top = 0, bottom = 0;
                 int difference_vertical = 0, difference_horizon = 0;
                 //輝度のDiffをとる
-                MioOpenCVWrapper.getBrightnessAveAtRectEdge(iplImageGray, callBackSmapling, ref top, ref bottom, ref left, ref right);
+                MioOpenCVWrapper.getBrightnessAveAtRectEdge(iplImageGray, samplingEdgePixel, ref top, ref bottom, ref left, ref right);
                 difference_vertical = Math.Abs(top - bottom);
                 difference_horizon = Math.Abs(left - right);
 
                 // Only differences strictly over the limit fail: top 120 and bottom 110 give a
                 // difference of 10, which passes with a limit of 10.
-                if ((callBackThreshold < difference_vertical) || (callBackThreshold < difference_horizon))
+                if ((brightnessThreshold < difference_vertical) || (brightnessThreshold < difference_horizon))
                 {
-                    String messageText = "[ERROR] Check Image Edge Brightness Ave Thresh Over. difference_vertical = " + difference_vertical + " difference_horizon = " + difference_horizon + " thresh = " + callBackThreshold;
+                    String messageText = "[ERROR] Check Image Edge Brightness Ave Thresh Over. difference_vertical = " + difference_vertical + " difference_horizon = " + difference_horizon + " thresh = " + brightnessThreshold;
                     if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_IN, 2, 0, 0, messageText);
@@ -231,24 +231,24 @@ namespace CR_CAM_IF
                     //手動目視モード処理
                     //UI制御するのでメインスレッドで呼び出す
                     //リミットサンプルのファイルパスを設定ファイルから取得する.
-                    String callLimitSampleImagePath = "";
+                    String limitSampleImagePath = "";
                     if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
                     {
-                        callLimitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_IN"];
+                        limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_IN"];
                     }
                     else if (imageIndex == clsInspectProperty.TARGET_INDEX.OL)
                     {
-                        callLimitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_OL"];
+                        limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_OL"];
                     }
                     else if (imageIndex == clsInspectProperty.TARGET_INDEX.OR)
                     {
-                        callLimitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_OR"];
+                        limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_OR"];
                     }
 
                     ShowModalWindowAtMainThreadDelegate deleg = new ShowModalWindowAtMainThreadDelegate(showModalWindowAtMainThread);
                     // Invoke blocks until the modal dialog closes, so the label below already
                     // shows the operator's verdict.
-                    ownControl.Invoke(deleg, new object[] { callLimitSampleImagePath });
+                    ownControl.Invoke(deleg, new object[] { limitSampleImagePath });
                 }
             }
 
