@@ -76,15 +76,15 @@ namespace CR_CAM_IF
                 if (brightnessAve > Inspection_Camera_CheckStain_ErrorOverExposureBrightnessAveThresh)
                 {
                     String messageText = "[ERROR] Over Exposure Brightness Ave Thresh Over. brightnessAve = " + brightnessAve + " thresh = " + Inspection_Camera_CheckStain_ErrorOverExposureBrightnessAveThresh;
-                    if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
+                    if (imageIndex == clsPropertyInspection.TARGET_INDEX.IN)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_IN, 1, 0, 0, messageText);
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OL)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OL)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_OL, 1, 0, 0, messageText);
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OR)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OR)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_OR, 1, 0, 0, messageText);
                     }
@@ -136,15 +136,15 @@ namespace CR_CAM_IF
                     inspectProperty.stainsResult[imageIndex].Add(results[i]);
                 }
 
-                if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
+                if (imageIndex == clsPropertyInspection.TARGET_INDEX.IN)
                 {
                     SummaryCsv.Header["IN CheckStain StainNum"] = results.Count.ToString();
                 }
-                else if (imageIndex == clsInspectProperty.TARGET_INDEX.OL)
+                else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OL)
                 {
                     SummaryCsv.Header["OL CheckStain StainNum"] = results.Count.ToString();
                 }
-                else if (imageIndex == clsInspectProperty.TARGET_INDEX.OR)
+                else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OR)
                 {
                     SummaryCsv.Header["OR CheckStain StainNum"] = results.Count.ToString();
                 }
@@ -155,15 +155,15 @@ namespace CR_CAM_IF
                 if (results.Count >= Inspection_Camera_CheckStain_NGStainNum)
                 {
                     String messageText = "[NG] NG Stain Num Over. Stain num = " + results.Count;
-                    if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
+                    if (imageIndex == clsPropertyInspection.TARGET_INDEX.IN)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_IN, 0, 0, 0, messageText);
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OL)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OL)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_OL, 0, 0, 0, messageText);
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OR)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OR)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_OR, 0, 0, 0, messageText);
                     }
@@ -196,15 +196,15 @@ namespace CR_CAM_IF
                 if ((brightnessThreshold < difference_vertical) || (brightnessThreshold < difference_horizon))
                 {
                     String messageText = "[ERROR] Check Image Edge Brightness Ave Thresh Over. difference_vertical = " + difference_vertical + " difference_horizon = " + difference_horizon + " thresh = " + brightnessThreshold;
-                    if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
+                    if (imageIndex == clsPropertyInspection.TARGET_INDEX.IN)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_IN, 2, 0, 0, messageText);
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OL)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OL)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_OL, 2, 0, 0, messageText);
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OR)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OR)
                     {
                         NtdErrorCodeFR.SequenceError((int)SeqNumberCR_CAM_IF.Inspection_Camera_CheckStain_OR, 2, 0, 0, messageText);
                     }
@@ -232,15 +232,15 @@ namespace CR_CAM_IF
                     //UI制御するのでメインスレッドで呼び出す
                     //リミットサンプルのファイルパスを設定ファイルから取得する.
                     String limitSampleImagePath = "";
-                    if (imageIndex == clsInspectProperty.TARGET_INDEX.IN)
+                    if (imageIndex == clsPropertyInspection.TARGET_INDEX.IN)
                     {
                         limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_IN"];
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OL)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OL)
                     {
                         limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_OL"];
                     }
-                    else if (imageIndex == clsInspectProperty.TARGET_INDEX.OR)
+                    else if (imageIndex == clsPropertyInspection.TARGET_INDEX.OR)
                     {
                         limitSampleImagePath = System.Configuration.ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckStain_OR"];
                     }
