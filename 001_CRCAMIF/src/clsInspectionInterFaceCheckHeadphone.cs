@@ -115,37 +115,37 @@ namespace CR_CAM_IF
                 {
                     // Parsing runs only while this flag stays true; any format problem turns it
                     // off and the step ends as Fault rather than Fail.
-                    bool enablePerseArgument = true;
+                    bool isArgumentParsable = true;
                     // 電流値は#区切りで返るため、先に確認しておく.
-                    if (enablePerseArgument && cr.responseArgument.IndexOf("#") < 0)
+                    if (isArgumentParsable && cr.responseArgument.IndexOf("#") < 0)
                     {
-                        enablePerseArgument = false;
+                        isArgumentParsable = false;
                     }
                     string[] argumentArray = null;
-                    if (enablePerseArgument)
+                    if (isArgumentParsable)
                     {
                         argumentArray = cr.responseArgument.Split("#".ToCharArray());
                     }
                     int ampRValue = 0, ampLValue = 0;
-                    if (enablePerseArgument)
+                    if (isArgumentParsable)
                     {
                         // The first field is the left amplitude and the second the right; both are
                         // hex, so "1A#0F" gives ampL = 26 and ampR = 15. Fields after the second
                         // are ignored.
                         if (!int.TryParse(argumentArray[0], System.Globalization.NumberStyles.HexNumber, null, out ampLValue))
                         {
-                            enablePerseArgument = false;
+                            isArgumentParsable = false;
                         }
                         // Both parses always run, so a bad first field cannot hide a bad second
                         // one; either failure makes the step a Fault.
                         if (!int.TryParse(argumentArray[1], System.Globalization.NumberStyles.HexNumber, null, out ampRValue))
                         {
-                            enablePerseArgument = false;
+                            isArgumentParsable = false;
                         }
                     }
 
                     // 検査値確認.
-                    if (enablePerseArgument)
+                    if (isArgumentParsable)
                     {
                         Logger.WriteWithDateTime("SOUND_HEADPHONE amp_r = " + ampRValue + 
                             " amp_l = " + ampLValue + System.Environment.NewLine);
@@ -164,10 +164,10 @@ namespace CR_CAM_IF
                             if (inspectProperty.isCheckMode)
                             {
                                 //current値がROM正常時の値と同じであるか確認する.
-                                SettingRegistryCR_CAM_IF tmpRegistry = null;
-                                Program.clsMng.LoadRegistry(inspectProperty.referenceRegistryFilePath, out tmpRegistry);
-                                double romCheckHeadphoneR_AmpR = (double)tmpRegistry.CheckHeadphoneR_AmpR.get();
-                                double romCheckHeadphoneR_AmpL = (double)tmpRegistry.CheckHeadphoneR_AmpL.get();
+                                SettingRegistryCR_CAM_IF referenceRegistry = null;
+                                Program.clsMng.LoadRegistry(inspectProperty.referenceRegistryFilePath, out referenceRegistry);
+                                double romCheckHeadphoneR_AmpR = (double)referenceRegistry.CheckHeadphoneR_AmpR.get();
+                                double romCheckHeadphoneR_AmpL = (double)referenceRegistry.CheckHeadphoneR_AmpL.get();
                                 Logger.WriteWithDateTime("Check Headphone R Amp R = " + romCheckHeadphoneR_AmpR + System.Environment.NewLine);
                                 Logger.WriteWithDateTime("Check Headphone R Amp L = " + romCheckHeadphoneR_AmpL + System.Environment.NewLine);
                                 double checkModeThreshold_CheckHeadphoneR_AmpR_Minus = (double)Program.clsMng.parameter.CheckModeThreshold_CheckHeadphoneR_AmpR_Minus.get();
@@ -235,10 +235,10 @@ namespace CR_CAM_IF
                             if (inspectProperty.isCheckMode)
                             {
                                 //current値がROM正常時の値と同じであるか確認する.
-                                SettingRegistryCR_CAM_IF tmpRegistry = null;
-                                Program.clsMng.LoadRegistry(inspectProperty.referenceRegistryFilePath, out tmpRegistry);
-                                double romCheckHeadphoneL_AmpR = (double)tmpRegistry.CheckHeadphoneL_AmpR.get();
-                                double romCheckHeadphoneL_AmpL = (double)tmpRegistry.CheckHeadphoneL_AmpL.get();
+                                SettingRegistryCR_CAM_IF referenceRegistry = null;
+                                Program.clsMng.LoadRegistry(inspectProperty.referenceRegistryFilePath, out referenceRegistry);
+                                double romCheckHeadphoneL_AmpR = (double)referenceRegistry.CheckHeadphoneL_AmpR.get();
+                                double romCheckHeadphoneL_AmpL = (double)referenceRegistry.CheckHeadphoneL_AmpL.get();
                                 Logger.WriteWithDateTime("Check Headphone L Amp R = " + romCheckHeadphoneL_AmpR + System.Environment.NewLine);
                                 Logger.WriteWithDateTime("Check Headphone L Amp L = " + romCheckHeadphoneL_AmpL + System.Environment.NewLine);
                                 double checkModeThreshold_CheckHeadphoneL_AmpR_Minus = (double)Program.clsMng.parameter.CheckModeThreshold_CheckHeadphoneL_AmpR_Minus.get();
