@@ -36,7 +36,7 @@ namespace CR_CAM_IF
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
             // Collects "silent, signal" averages for the result label. It stays empty, and the
             // label shows "-", if both samplings are skipped or fail.
-            string targetUnit = "";
+            string resultText = "";
 
             // IF_MicSamplingSilent
             if (sequenceResult == ResultType.Pass)
@@ -58,7 +58,7 @@ namespace CR_CAM_IF
                     {
                         // The response must be three comma-separated hex fields: average, minimum,
                         // maximum.
-                        if (!getArgumentsIF_MicSamplingSilent(res.responseArgument, out amp_ave, out sampling_min, out sampling_max))
+                        if (!getArgumentsIF_MicSampling(res.responseArgument, out amp_ave, out sampling_min, out sampling_max))
                         {
                             success = false;
                         }
@@ -66,7 +66,7 @@ namespace CR_CAM_IF
                     if (success)
                     {
                         Logger.WriteWithDateTime("IF_MicSamplingSilent amp_ave = " + amp_ave + " sampling_min = " + sampling_min + " sampling_max = " + sampling_max + Environment.NewLine);
-                        targetUnit += amp_ave.ToString() + ", ";
+                        resultText += amp_ave.ToString() + ", ";
                         SummaryCsv.Header["MicSamplingSilent Amp Ave"] = amp_ave.ToString();
                         SummaryCsv.Header["MicSamplingSilent Sampling Min"] = sampling_min.ToString();
                         SummaryCsv.Header["MicSamplingSilent Sampling Max"] = sampling_max.ToString();
@@ -85,7 +85,7 @@ namespace CR_CAM_IF
                             double checkmic_MicSamplingSilent_AmpAveMinusThreshold = Program.clsMng.parameter.CheckModeThreshold_Checkmic_MicSamplingSilent_AmpAve_Minus.get().Value;
                             double checkmic_MicSamplingSilent_AmpAvePlusThreshold = Program.clsMng.parameter.CheckModeThreshold_Checkmic_MicSamplingSilent_AmpAve_Plus.get().Value;
 
-                            double targetValueCheckmic_MicSamplingSilent_AmpAve = (double)Program.clsMng.registry.Checkmic_MicSamplingSilent_AmpAve.get().Value;
+                            double targetValueCheckmic_MicSamplingSilent_AmpAve = Program.clsMng.registry.Checkmic_MicSamplingSilent_AmpAve.get().Value;
 
                             // If the reference holds UNDEFINE_VALUE, the range check is skipped
                             // and the value passes.
@@ -153,9 +153,9 @@ namespace CR_CAM_IF
                         int amp_ave = 0, sampling_min = 0, sampling_max = 0;
                         if (success)
                         {
-                            // The silent parser is reused because the signal response has the same
+                            // One parser reads both replies because the signal response has the same
                             // three-field format.
-                            if (!getArgumentsIF_MicSamplingSilent(res.responseArgument, out amp_ave, out sampling_min, out sampling_max))
+                            if (!getArgumentsIF_MicSampling(res.responseArgument, out amp_ave, out sampling_min, out sampling_max))
                             {
                                 success = false;
                             }
@@ -164,7 +164,7 @@ namespace CR_CAM_IF
                         {
                             Logger.WriteWithDateTime("IF_MicSamplingSilent amp_ave = " + amp_ave + " sampling_min = " + sampling_min + " sampling_max = " + sampling_max + Environment.NewLine);
                             // No trailing separator here, so the label reads e.g. "12, 340".
-                            targetUnit += amp_ave.ToString();
+                            resultText += amp_ave.ToString();
                             SummaryCsv.Header["MicSamplingSignal Amp Ave"] = amp_ave.ToString();
                             SummaryCsv.Header["MicSamplingSignal Sampling Min"] = sampling_min.ToString();
                             SummaryCsv.Header["MicSamplingSignal Sampling Max"] = sampling_max.ToString();
@@ -181,7 +181,7 @@ namespace CR_CAM_IF
                                 double checkmic_MicSamplingSignal_AmpAveMinusThreshold = Program.clsMng.parameter.CheckModeThreshold_Checkmic_MicSamplingSignal_AmpAve_Minus.get().Value;
                                 double checkmic_MicSamplingSignal_AmpAvePlusThreshold = Program.clsMng.parameter.CheckModeThreshold_Checkmic_MicSamplingSignal_AmpAve_Plus.get().Value;
 
-                                double targetValueCheckmic_MicSamplingSignal_AmpAve = (double)Program.clsMng.registry.Checkmic_MicAamplingSignal_AmpAve.get().Value;
+                                double targetValueCheckmic_MicSamplingSignal_AmpAve = Program.clsMng.registry.Checkmic_MicAamplingSignal_AmpAve.get().Value;
 
                                 if (referenceValueCheckmic_MicSamplingSignal_AmpAve != SettingRegistryCR_CAM_IF.UNDEFINE_VALUE)
                                 {
@@ -317,7 +317,7 @@ namespace CR_CAM_IF
 
             NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult,
                                                 this.sequenceResult,
-                                                targetUnit != "" ? targetUnit : "-"
+                                                resultText != "" ? resultText : "-"
                                                 );
 
             // Always returns false; the outcome is in sequenceResult.
@@ -350,7 +350,7 @@ namespace CR_CAM_IF
         /// when there is no comma or the field count is not 3. The outputs are zero unless the
         /// parse gets as far as the hex conversion.
         /// </summary>
-        private bool getArgumentsIF_MicSamplingSilent(string input, out int amp_ave, out int sampling_min, out int sampling_max)
+        private bool getArgumentsIF_MicSampling(string input, out int amp_ave, out int sampling_min, out int sampling_max)
         {
             amp_ave = sampling_min = sampling_max = 0;
             bool success = true;
