@@ -37,7 +37,7 @@ namespace CR_CAM_IF
         public override bool Do()
         {
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle,ErrorLocation) + Environment.NewLine);
-            string targetUnit = "";
+            string resultText = "";
 
             // IF_GetBatteryType          
             if (sequenceResult == ResultType.Pass)
@@ -79,7 +79,7 @@ namespace CR_CAM_IF
                         }
                         // Added even when the type is NG, so the label shows the type that was
                         // read.
-                        targetUnit += batteryType.ToString() + ", ";
+                        resultText += batteryType.ToString() + ", ";
                     }
                     else
                     {
@@ -132,7 +132,7 @@ namespace CR_CAM_IF
                             NtdErrorCodeFR.SequenceError(42, 4, 0, 0, "");
                         }
                         // Logged to the label and the CSV even when out of range.
-                        targetUnit += vcellBoard.ToString() + ", ";
+                        resultText += vcellBoard.ToString() + ", ";
                         SummaryCsv.Header["Vcell Board"] = vcellBoard.ToString();
                     }
                     else
@@ -177,7 +177,7 @@ namespace CR_CAM_IF
                             NtdErrorCodeFR.SequenceError(42, 6, 0, 0, "");
                         }
                         // The last field has no trailing separator.
-                        targetUnit += batteryRemain.ToString();
+                        resultText += batteryRemain.ToString();
                         SummaryCsv.Header["Battery Remain"] = batteryRemain.ToString();
                     }
                     else
@@ -190,7 +190,7 @@ namespace CR_CAM_IF
 
             NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult,
                                                 this.sequenceResult,
-                                                targetUnit != "" ? targetUnit : "-");
+                                                resultText != "" ? resultText : "-");
 
             return false;
         }
