@@ -101,7 +101,7 @@ namespace CR_CAM_IF
                 IF_IrCommunicationDelegate IfIrCommunicationDelegate = new IF_IrCommunicationDelegate(IF_IrCommunicationProc);
                 // The device-side request runs through the control's message loop while this
                 // thread keeps going, so both sides are active at the same time.
-                IAsyncResult GetIFIASyncResult = ownControl.BeginInvoke(IfIrCommunicationDelegate, null);
+                IAsyncResult asyncResult = ownControl.BeginInvoke(IfIrCommunicationDelegate, null);
 
                 //---wait a little -- ウェイト1
                 if (sequenceResult == ResultType.Good)
@@ -147,14 +147,14 @@ namespace CR_CAM_IF
                 }
 
                 //---to quit IrCommunication
-                ownControl.EndInvoke(GetIFIASyncResult);
+                ownControl.EndInvoke(asyncResult);
 
                 //--- try to obtain receive data
                 if (sequenceResult == ResultType.Good)
                 {
                     // IR_GET_STATUS is polled up to 3 times until data is reported; a zero length
                     // just tries again with no delay between tries.
-                    bool IsGetDataLenPlus = false;
+                    bool hasReceivedData = false;
                     for(int retryCnt=0; retryCnt < 3; retryCnt++)
                     {
                         if (sequenceResult == ResultType.Good)
@@ -187,7 +187,7 @@ namespace CR_CAM_IF
                                     if (datalength > 0)
                                     {
                                         Logger.WriteWithDateTime("[OK] datalength is more than 0. datalength = " + datalength + Environment.NewLine);
-                                        IsGetDataLenPlus = true;
+                                        hasReceivedData = true;
                                         break;
                                     }
                                     else
@@ -206,7 +206,7 @@ namespace CR_CAM_IF
                     }
                     // Only a loop that ended still Good without data is NG; an Error from the
                     // loop keeps its own result and error code.
-                    if (!IsGetDataLenPlus && sequenceResult == ResultType.Good)
+                    if (!hasReceivedData && sequenceResult == ResultType.Good)
                     {
                         sequenceResult = ResultType.NG;
                         NtdErrorCodeFR.SequenceError(47,
@@ -365,7 +365,7 @@ namespace CR_CAM_IF
                 //---IrRxdReceiveTest
                 IF_IrRxdReceiveTestDelegate IfIrRxdReceiveTestDelegate = new IF_IrRxdReceiveTestDelegate(IF_IrRxdReceiveTestProc);
                 // The posted receive request must be running before the data is sent.
-                IAsyncResult GetIFIASyncResult = ownControl.BeginInvoke(IfIrRxdReceiveTestDelegate, null);
+                IAsyncResult asyncResult = ownControl.BeginInvoke(IfIrRxdReceiveTestDelegate, null);
 
                 //---wait a little
                 if (sequenceResult == ResultType.Good)
@@ -379,19 +379,19 @@ namespace CR_CAM_IF
                 int d_SendDataNum = int.Parse(Inspection_InterFace_CheckIR_CheckIRSoc_SendDataNumHEX, System.Globalization.NumberStyles.HexNumber);
                 // The byte array is built here even if an earlier step has already failed; only
                 // the fill and the send are skipped.
-                byte[] d_DataArryay = new byte[d_SendDataNum];
+                byte[] sendData = new byte[d_SendDataNum];
                 if (sequenceResult == ResultType.Good)
                 {
-                    for (int i = 0; i < d_DataArryay.Length; i++)
+                    for (int i = 0; i < sendData.Length; i++)
                     {
-                        d_DataArryay[i] = d_SendData;
+                        sendData[i] = d_SendData;
                     }
                 }
                 //---send IrRxdData
                 if (sequenceResult == ResultType.Good)
                 {
                     //通信設定にコマンドを送信
-                    NtdDefine.CommunicationResult result = comIRNOP.SendCommandWithRetry(NtdDefine.EnumIRNOPCommand.IR_SEND_DATA, d_DataArryay);
+                    NtdDefine.CommunicationResult result = comIRNOP.SendCommandWithRetry(NtdDefine.EnumIRNOPCommand.IR_SEND_DATA, sendData);
                     if (result.totalResult != true)
                     {
                         sequenceResult =
@@ -404,7 +404,7 @@ namespace CR_CAM_IF
                 }
 
                 //---to quit IrRxdReceiveTest
-                ownControl.EndInvoke(GetIFIASyncResult);
+                ownControl.EndInvoke(asyncResult);
             }
 
             //--- IF IRドライバのPowerダウンテストを行う場合
@@ -415,7 +415,7 @@ namespace CR_CAM_IF
                 IF_IrPowerDownTestDelegate IfIrPowerDownTestDelegate = new IF_IrPowerDownTestDelegate(IF_IrPowerDownTestProc);
                 // The power-down request is posted before the pattern is sent, so both happen
                 // together.
-                IAsyncResult GetIFIASyncResult = ownControl.BeginInvoke(IfIrPowerDownTestDelegate, null);
+                IAsyncResult asyncResult = ownControl.BeginInvoke(IfIrPowerDownTestDelegate, null);
 
                 //---wait a little
                 if (sequenceResult == ResultType.Good)
@@ -455,7 +455,7 @@ namespace CR_CAM_IF
                 }
 
                 //---to quit IrPowerDownTest
-                ownControl.EndInvoke(GetIFIASyncResult);
+                ownControl.EndInvoke(asyncResult);
             }
 
             //--- IF IRドライバのPowerダウンテスト設定を戻す
