@@ -120,9 +120,9 @@ namespace CR_CAM_IF
             // 解析(OL)
             if (sequenceResult == ResultType.OK)
             {
-                MioOpenCVWrapper.CvSize cs_cclf = MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[4]);
-                SummaryCsv.Header["CP Width[pixel]"] = cs_cclf.width.ToString();
-                SummaryCsv.Header["CP Height[pixel]"] = cs_cclf.height.ToString();
+                MioOpenCVWrapper.CvSize leftChartImageSize = MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[4]);
+                SummaryCsv.Header["CP Width[pixel]"] = leftChartImageSize.width.ToString();
+                SummaryCsv.Header["CP Height[pixel]"] = leftChartImageSize.height.ToString();
 
                 SummaryCsv.Header["CP row"] = y_corner_num.ToString();
                 SummaryCsv.Header["CP column"] = x_corner_num.ToString();
@@ -137,7 +137,7 @@ namespace CR_CAM_IF
 
             // Mask offsets are tried from the widest negative shift up to +5. Their order decides
             // which detection wins when several would pass.
-            int[] offsets_from_patter_match = new int[] {
+            int[] maskOffsetsFromPatternMatch = new int[] {
                 -10, -5, 0, 5
             };
 
@@ -157,9 +157,9 @@ namespace CR_CAM_IF
                     Logger.WriteWithDateTime(
                         "adjust_contrast contrast = " + contrast +
                         Environment.NewLine);
-                    IntPtr adjustcp_ipl_image_ptr = IntPtr.Zero;
+                    IntPtr contrastAdjustedImage = IntPtr.Zero;
                     if (sequenceResult == ResultType.OK) {
-                        adjustcp_ipl_image_ptr =
+                        contrastAdjustedImage =
                             MioOpenCVWrapper.cvCloneImage(
                             inspectProperty.iplImagePtrSrc[4]);
                         // At contrast 0 the clone is used unchanged, so the first pass searches
@@ -167,13 +167,13 @@ namespace CR_CAM_IF
                         if (contrast > 0) {
                             MioOpenCVWrapper.adjustContrast(
                                 inspectProperty.iplImagePtrSrc[4],
-                                adjustcp_ipl_image_ptr,
+                                contrastAdjustedImage,
                                 contrast);
                         }   
                     }
 
                     for (int maskOffsetFromPatternMatchStage = 0
-                        ; maskOffsetFromPatternMatchStage < offsets_from_patter_match.Length
+                        ; maskOffsetFromPatternMatchStage < maskOffsetsFromPatternMatch.Length
                         ; maskOffsetFromPatternMatchStage++) {
                         Logger.WriteWithDateTime("maskOffsetFromPatternMatchStage = " + maskOffsetFromPatternMatchStage + Environment.NewLine);
                         if (sequenceResult == ResultType.OK) {
@@ -187,13 +187,13 @@ namespace CR_CAM_IF
                             // derived from pattern matching by −10, −5, 0 or +5, in that order.
                             foundLeft = MioOpenCVWrapper.findChessboardCornersForCalibrateParallax2(
                                 inspectProperty.iplImagePtrSrc[4],
-                                adjustcp_ipl_image_ptr,
+                                contrastAdjustedImage,
                                 inspectProperty.iplImagePtrTemp,
                                 x_corner_num,
                                 y_corner_num,
                                 ref cornersResultLeft,
                                 ref cornerCountLeft,
-                                offsets_from_patter_match[maskOffsetFromPatternMatchStage]);
+                                maskOffsetsFromPatternMatch[maskOffsetFromPatternMatchStage]);
                             if (0 >= foundLeft) {
                                 string strCpErr = "[ERROR] cvFindChessboardCorners Left Not Found.";
                                 Logger.WriteWithDateTime(strCpErr + Environment.NewLine);
@@ -219,8 +219,8 @@ namespace CR_CAM_IF
                     }
                     // The working copy is released every iteration, whatever the outcome, so only
                     // the corner buffer outlives the loop.
-                    if (adjustcp_ipl_image_ptr != IntPtr.Zero) {
-                        MioOpenCVWrapper.cvReleaseImage(ref adjustcp_ipl_image_ptr);
+                    if (contrastAdjustedImage != IntPtr.Zero) {
+                        MioOpenCVWrapper.cvReleaseImage(ref contrastAdjustedImage);
                     }
                     
                     // Stop at the first contrast level that gives a verified grid;
@@ -248,21 +248,21 @@ namespace CR_CAM_IF
                     Logger.WriteWithDateTime(
                         "adjust_contrast contrast = " + contrast +
                         Environment.NewLine);
-                    IntPtr adjustcp_ipl_image_ptr = IntPtr.Zero;
+                    IntPtr contrastAdjustedImage = IntPtr.Zero;
                     if (sequenceResult == ResultType.OK) {
-                        adjustcp_ipl_image_ptr =
+                        contrastAdjustedImage =
                             MioOpenCVWrapper.cvCloneImage(
                             inspectProperty.iplImagePtrSrc[5]);
                         if (contrast > 0) {
                             MioOpenCVWrapper.adjustContrast(
                                 inspectProperty.iplImagePtrSrc[5],
-                                adjustcp_ipl_image_ptr,
+                                contrastAdjustedImage,
                                 contrast);
                         }
                     }
 
                     for (int maskOffsetFromPatternMatchStage = 0
-                       ; maskOffsetFromPatternMatchStage < offsets_from_patter_match.Length
+                       ; maskOffsetFromPatternMatchStage < maskOffsetsFromPatternMatch.Length
                        ; maskOffsetFromPatternMatchStage++) {
                         Logger.WriteWithDateTime("maskOffsetFromPatternMatchStage = " + maskOffsetFromPatternMatchStage + Environment.NewLine);
                         if (sequenceResult == ResultType.OK) {
@@ -273,13 +273,13 @@ namespace CR_CAM_IF
                                 Environment.NewLine);
                             foundRight = MioOpenCVWrapper.findChessboardCornersForCalibrateParallax2(
                                 inspectProperty.iplImagePtrSrc[5],
-                                adjustcp_ipl_image_ptr,
+                                contrastAdjustedImage,
                                 inspectProperty.iplImagePtrTemp,
                                 x_corner_num,
                                 y_corner_num,
                                 ref cornersResultRight,
                                 ref cornerCountRight,
-                                offsets_from_patter_match[maskOffsetFromPatternMatchStage]);
+                                maskOffsetsFromPatternMatch[maskOffsetFromPatternMatchStage]);
                             if (0 >= foundRight) {
                                 string strCpErr = "[ERROR] cvFindChessboardCorners Right Not Found.";
                                 Logger.WriteWithDateTime(strCpErr + Environment.NewLine);
@@ -298,8 +298,8 @@ namespace CR_CAM_IF
                             break;
                         }
                     }
-                    if (adjustcp_ipl_image_ptr != IntPtr.Zero) {
-                        MioOpenCVWrapper.cvReleaseImage(ref adjustcp_ipl_image_ptr);
+                    if (contrastAdjustedImage != IntPtr.Zero) {
+                        MioOpenCVWrapper.cvReleaseImage(ref contrastAdjustedImage);
                     }
                    
 
@@ -358,12 +358,12 @@ namespace CR_CAM_IF
                     out translationX, out translationY, out rotationZ, out scale, out angleOfViewLeft, out angleOfViewRight);
                 if (0 == resultCalcChessboardCornersForCalibrateParallax) {
                     Logger.WriteWithDateTime(
-                        "translationX = " + genNumOfStr(translationX, 8) +
-                        " translationY = " + genNumOfStr(translationY, 8) +
-                        " rotationZ = " + genNumOfStr(rotationZ, 8) +
-                        " scale = " + genNumOfStr(scale, 8) +
-                        " angleOfViewLeft = " + genNumOfStr(angleOfViewLeft, 8) +
-                        " angleOfViewRight = " + genNumOfStr(angleOfViewRight, 8) +
+                        "translationX = " + formatFixedWidth(translationX, 8) +
+                        " translationY = " + formatFixedWidth(translationY, 8) +
+                        " rotationZ = " + formatFixedWidth(rotationZ, 8) +
+                        " scale = " + formatFixedWidth(scale, 8) +
+                        " angleOfViewLeft = " + formatFixedWidth(angleOfViewLeft, 8) +
+                        " angleOfViewRight = " + formatFixedWidth(angleOfViewRight, 8) +
                         Environment.NewLine);
 
                     SummaryCsv.Header["CP Scale"] = scale.ToString();
@@ -562,8 +562,8 @@ namespace CR_CAM_IF
             // can still read them.
             if (Inspection_Camera_CalibrateParallax_ShowConfirmWindow &&
                 sequenceResult == ResultType.OK) {
-                ShowModalWindowAtMainThreadDelegate smwatmtd = this.showModalWindowAtMainThread;
-                ownControl.Invoke(smwatmtd,
+                ShowModalWindowAtMainThreadDelegate showModal = this.showModalWindowAtMainThread;
+                ownControl.Invoke(showModal,
                     new object[] { cornersResultLeft, cornerCountLeft, foundLeft,
                                             cornersResultRight, cornerCountRight, foundRight,
                                             pPoint, sPoint, qPoint });
@@ -710,14 +710,14 @@ namespace CR_CAM_IF
             // missing key converts to 0 and skips the write; a non-numeric value throws.
             if ((sequenceResult == ResultType.OK) && (1 == Convert.ToInt32(ConfigurationSettings.AppSettings["IsCAM_CalibrateParallax"])) && (Program.clsMng.sequence.testMode.get() != "QC_CHART"))
             {
-                string strWho_KxEyeR = genNumOfStr(scale, 8);
-                string strWho_KyEyeR = genNumOfStr(rotationZ, 8);
-                string strWho_KxDistR = genNumOfStr(translationX, 8);
-                string strWho_KyDistR = genNumOfStr(translationY, 8);
+                string strWho_KxEyeR = formatFixedWidth(scale, 8);
+                string strWho_KyEyeR = formatFixedWidth(rotationZ, 8);
+                string strWho_KxDistR = formatFixedWidth(translationX, 8);
+                string strWho_KyDistR = formatFixedWidth(translationY, 8);
 
                 EnumFRCommand commandCd = EnumFRCommand.CAM_SetCalData;
                 // Payload order is scale#rotationZ#translationX#translationY, each formatted to 8
-                // characters by genNumOfStr.
+                // characters by formatFixedWidth.
                 F2USBCommand fr_com1 = new F2USBCommand(commandCd, strWho_KxEyeR + "#" + strWho_KyEyeR + "#" + strWho_KxDistR + "#" + strWho_KyDistR);
                 CommunicationResultF2USB fr_cr1 = comFR.SendCommandWithRetry(fr_com1);
                 if (!fr_cr1.totalResult) {
@@ -738,8 +738,8 @@ namespace CR_CAM_IF
             // OK. Right comes before left in the payload.
             if ((sequenceResult == ResultType.OK) && (1 == Convert.ToInt32(ConfigurationSettings.AppSettings["IsCAM_CalibrateParallax"])) && (Program.clsMng.sequence.testMode.get() != "QC_CHART"))
             {
-                string strWho_phiR = genNumOfStr(angleOfViewRight, 8);
-                string strWho_phiL = genNumOfStr(angleOfViewLeft, 8);
+                string strWho_phiR = formatFixedWidth(angleOfViewRight, 8);
+                string strWho_phiL = formatFixedWidth(angleOfViewLeft, 8);
                 F2USBCommand fr_com1 = new F2USBCommand(EnumFRCommand.CAM_SetCalData2, strWho_phiR + "#" + strWho_phiL);
                 CommunicationResultF2USB fr_cr1 = comFR.SendCommandWithRetry(fr_com1);
                 if (!fr_cr1.totalResult) {
@@ -773,25 +773,25 @@ namespace CR_CAM_IF
         /// leaving 8 − (0 + 2 + 1) = 5 decimals, giving "12.34560". Returns "ERROR" when the
         /// integer part alone does not fit.
         /// </summary>
-        private string genNumOfStr(double val, int numberOfString)
+        private string formatFixedWidth(double val, int numberOfString)
         {
             int negSignLength = val < 0 ? 1 : 0;
             // Truncating first means only the integer digits are counted. The leading minus is
             // counted separately through negSignLength.
             int intPartLengthBase = Math.Abs(System.Math.Truncate(val)).ToString().Length;
-            int intPartLength = (numberOfString - (negSignLength + intPartLengthBase + 1));
-            if (intPartLength < 0)
+            int decimalDigits = (numberOfString - (negSignLength + intPartLengthBase + 1));
+            if (decimalDigits < 0)
                 return "ERROR";
 
             string valOfFormat = 
-                string.Format("{0:f" + intPartLength + "}",  val);
+                string.Format("{0:f" + decimalDigits + "}",  val);
 
             // Rounding can turn a small negative value into "0.000…", which parses as not
             // negative. In that case a minus sign is added in front.
             if (val < 0 && double.Parse(valOfFormat) >= 0)
-                valOfFormat = "-" + string.Format("{0:f" + intPartLength + "}", val);
+                valOfFormat = "-" + string.Format("{0:f" + decimalDigits + "}", val);
             else if (val >= 0 && double.Parse(valOfFormat) < 0)
-                valOfFormat = "-" + string.Format("{0:f" + intPartLength + "}", val);
+                valOfFormat = "-" + string.Format("{0:f" + decimalDigits + "}", val);
 
             return valOfFormat;
         }
@@ -805,7 +805,7 @@ namespace CR_CAM_IF
             IntPtr cornersResultRight, int cornerCountRight, int foundRight,
             MioOpenCVWrapper.CvPoint p, MioOpenCVWrapper.CvPoint s, MioOpenCVWrapper.CvPoint q) {
 
-            FormCalibrateParallax cpfrm =
+            FormCalibrateParallax formCalibrateParallax =
                 new FormCalibrateParallax(
                 inspectProperty.iplImagePtrSrc[4],
                 inspectProperty.iplImagePtrSrc[5],
@@ -814,8 +814,8 @@ namespace CR_CAM_IF
                 x_corner_num, y_corner_num,
                 p, s, q);
 
-            cpfrm.ShowDialog();
-            cpfrm.Dispose();
+            formCalibrateParallax.ShowDialog();
+            formCalibrateParallax.Dispose();
         }
 
         // 赤十字の位置チェック
