@@ -44,35 +44,35 @@ namespace CR_CAM_IF
                 }
             }
 
-            String sp1 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_1"];
-            String sp2 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_2"];
-            String sp3 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_3"];
-            String sp4 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_4"];
+            String chartPatternPath1 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_1"];
+            String chartPatternPath2 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_2"];
+            String chartPatternPath3 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_3"];
+            String chartPatternPath4 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_4"];
 
             // All four template charts are loaded before any failure is acted on, so the log lists
             // every missing file. The template order fixes which match is mark 1, 2, 3 or 4 in
             // everything below.
             if (sequenceResult == ResultType.GOING)
             {
-                inspectProperty.iplImagePtrTemp[0] = MioOpenCVWrapper.cvLoadImage(sp1, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[0] = MioOpenCVWrapper.cvLoadImage(chartPatternPath1, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[0] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern1Chart." + Environment.NewLine);
                     sequenceResult = ResultType.END_ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[1] = MioOpenCVWrapper.cvLoadImage(sp2, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[1] = MioOpenCVWrapper.cvLoadImage(chartPatternPath2, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[1] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern2Chart." + Environment.NewLine);
                     sequenceResult = ResultType.END_ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[2] = MioOpenCVWrapper.cvLoadImage(sp3, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[2] = MioOpenCVWrapper.cvLoadImage(chartPatternPath3, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[2] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern3Chart." + Environment.NewLine);
                     sequenceResult = ResultType.END_ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[3] = MioOpenCVWrapper.cvLoadImage(sp4, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[3] = MioOpenCVWrapper.cvLoadImage(chartPatternPath4, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[3] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern4Chart." + Environment.NewLine);
@@ -287,14 +287,14 @@ namespace CR_CAM_IF
                 // of this image are dropped.
                 inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex] = new List<string>();
 
-                int t;
-                int u;
-                int v;
-                int w;
-                t = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.x[0];
-                u = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.y[0];
-                v = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.x[0];
-                w = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.y[0];
+                int frameLeft;
+                int frameTop;
+                int frameRight;
+                int frameBottom;
+                frameLeft = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.x[0];
+                frameTop = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.y[0];
+                frameRight = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.x[0];
+                frameBottom = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.y[0];
                 float lt_X;
                 float lt_Y;
                 float rb_X;
@@ -303,18 +303,19 @@ namespace CR_CAM_IF
                 float rt_Y;
                 float lb_X;
                 float lb_Y;
-                // The corners of the inspection frame are offsets t, u, v, w added to the measured
-                // intersection, not to the reference one. The frame therefore moves with the
-                // chart. For example, an intersection at (320, 240) with t = -100 and w = 80 puts
-                // the left-bottom corner at (220, 320) before rotation and scaling.
-                lt_X = inspectProperty.intersection[imageIndex].x + t;
-                lt_Y = inspectProperty.intersection[imageIndex].y + u;
-                rb_X = inspectProperty.intersection[imageIndex].x + v;
-                rb_Y = inspectProperty.intersection[imageIndex].y + w;
-                rt_X = inspectProperty.intersection[imageIndex].x + v;
-                rt_Y = inspectProperty.intersection[imageIndex].y + u;
-                lb_X = inspectProperty.intersection[imageIndex].x + t;
-                lb_Y = inspectProperty.intersection[imageIndex].y + w;
+                // The corners of the inspection frame are offsets frameLeft, frameTop, frameRight,
+                // frameBottom added to the measured intersection, not to the reference one. The
+                // frame therefore moves with the chart. For example, an intersection at (320, 240)
+                // with frameLeft = -100 and frameBottom = 80 puts the left-bottom corner at
+                // (220, 320) before rotation and scaling.
+                lt_X = inspectProperty.intersection[imageIndex].x + frameLeft;
+                lt_Y = inspectProperty.intersection[imageIndex].y + frameTop;
+                rb_X = inspectProperty.intersection[imageIndex].x + frameRight;
+                rb_Y = inspectProperty.intersection[imageIndex].y + frameBottom;
+                rt_X = inspectProperty.intersection[imageIndex].x + frameRight;
+                rt_Y = inspectProperty.intersection[imageIndex].y + frameTop;
+                lb_X = inspectProperty.intersection[imageIndex].x + frameLeft;
+                lb_Y = inspectProperty.intersection[imageIndex].y + frameBottom;
 
                 MioOpenCVWrapper.CvPoint2D32f lt = new MioOpenCVWrapper.CvPoint2D32f();
                 MioOpenCVWrapper.CvPoint2D32f rb = new MioOpenCVWrapper.CvPoint2D32f();
@@ -433,18 +434,18 @@ namespace CR_CAM_IF
                     sequenceResult = ResultType.END_NG;
                 }
 
-                MioOpenCVWrapper.CvPoint2D32f cv_0;
-                float cv_1;
-                cv_0 = ZenneLin.MioOpenCVWrapper.cvPoint2D32f((float)inspectProperty.intersection[imageIndex].x, (float)inspectProperty.intersection[imageIndex].y);
-                cv_1 = inspectProperty.diffThetaAve[imageIndex];
+                MioOpenCVWrapper.CvPoint2D32f rotationCenter;
+                float rotationTheta;
+                rotationCenter = ZenneLin.MioOpenCVWrapper.cvPoint2D32f((float)inspectProperty.intersection[imageIndex].x, (float)inspectProperty.intersection[imageIndex].y);
+                rotationTheta = inspectProperty.diffThetaAve[imageIndex];
 
                 // The overlay is drawn even when a corner has failed, so the operator sees the
                 // frame and the matches during visual review.
                 ZenneLin.MioOpenCVWrapper.drawPatternsMatchingCalibRot(
                     inspectProperty.iplImagePtrDest[imageIndex],
                     matchingResults,
-                    cv_0,
-                    cv_1);
+                    rotationCenter,
+                    rotationTheta);
                 
                 // The picture box is refreshed after both drawings so that it shows the finished
                 // overlay.
