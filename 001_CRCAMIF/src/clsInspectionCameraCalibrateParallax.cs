@@ -91,25 +91,25 @@ namespace CR_CAM_IF
             if (sequenceResult == ResultType.OK) {
                 // Indices 4 and 5 hold the left and right chart images. All four buffers are
                 // checked, so every missing one is logged before the step aborts.
-                if (inspectProperty.iplImagePtrSrc[4] == IntPtr.Zero) {
+                if (inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL] == IntPtr.Zero) {
                     Logger.WriteWithDateTime(
                         "[ERROR] Did not exist iplImagePtrSrc. Please inspect [Get Test Image CHART] OL." +
                         Environment.NewLine);
                     sequenceResult = ResultType.Abort;
                 }
-                if (inspectProperty.iplImagePtrDest[4] == IntPtr.Zero) {
+                if (inspectProperty.iplImagePtrDest[Define.IMAGE_INDEX_CHART_OL] == IntPtr.Zero) {
                     Logger.WriteWithDateTime(
                         "[ERROR] Did not exist iplImagePtrDest. Please inspect [Get Test Image CHART] OL." +
                         Environment.NewLine);
                     sequenceResult = ResultType.Abort;
                 }
-                if (inspectProperty.iplImagePtrSrc[5] == IntPtr.Zero) {
+                if (inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OR] == IntPtr.Zero) {
                     Logger.WriteWithDateTime(
                         "[ERROR] Did not exist iplImagePtrSrc. Please inspect [Get Test Image CHART] OR." +
                         Environment.NewLine);
                     sequenceResult = ResultType.Abort;
                 }
-                if (inspectProperty.iplImagePtrDest[5] == IntPtr.Zero) {
+                if (inspectProperty.iplImagePtrDest[Define.IMAGE_INDEX_CHART_OR] == IntPtr.Zero) {
                     Logger.WriteWithDateTime(
                         "[ERROR] Did not exist iplImagePtrDest. Please inspect [Get Test Image CHART] OR." +
                         Environment.NewLine);
@@ -120,7 +120,7 @@ namespace CR_CAM_IF
             // 解析(OL)
             if (sequenceResult == ResultType.OK)
             {
-                MioOpenCVWrapper.CvSize leftChartImageSize = MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[4]);
+                MioOpenCVWrapper.CvSize leftChartImageSize = MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL]);
                 SummaryCsv.Header["CP Width[pixel]"] = leftChartImageSize.width.ToString();
                 SummaryCsv.Header["CP Height[pixel]"] = leftChartImageSize.height.ToString();
 
@@ -161,12 +161,12 @@ namespace CR_CAM_IF
                     if (sequenceResult == ResultType.OK) {
                         contrastAdjustedImage =
                             MioOpenCVWrapper.cvCloneImage(
-                            inspectProperty.iplImagePtrSrc[4]);
+                            inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL]);
                         // At contrast 0 the clone is used unchanged, so the first pass searches
                         // the image as captured.
                         if (contrast > 0) {
                             MioOpenCVWrapper.adjustContrast(
-                                inspectProperty.iplImagePtrSrc[4],
+                                inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL],
                                 contrastAdjustedImage,
                                 contrast);
                         }   
@@ -186,7 +186,7 @@ namespace CR_CAM_IF
                             // receiving the source image. The last argument shifts the mask
                             // derived from pattern matching by −10, −5, 0 or +5, in that order.
                             foundLeft = MioOpenCVWrapper.findChessboardCornersForCalibrateParallax2(
-                                inspectProperty.iplImagePtrSrc[4],
+                                inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL],
                                 contrastAdjustedImage,
                                 inspectProperty.iplImagePtrTemp,
                                 x_corner_num,
@@ -204,7 +204,7 @@ namespace CR_CAM_IF
                         // loop at once, so the remaining offsets are skipped for this contrast
                         // level.
                         if (0 < foundLeft) {
-                            if (checkCorrectPosition(cornersResultLeft, 4)) {
+                            if (checkCorrectPosition(cornersResultLeft, Define.IMAGE_INDEX_CHART_OL)) {
                                 break;
                             } else {
                                 // −1 marks "found but the marker positions were wrong". This keeps
@@ -252,10 +252,10 @@ namespace CR_CAM_IF
                     if (sequenceResult == ResultType.OK) {
                         contrastAdjustedImage =
                             MioOpenCVWrapper.cvCloneImage(
-                            inspectProperty.iplImagePtrSrc[5]);
+                            inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OR]);
                         if (contrast > 0) {
                             MioOpenCVWrapper.adjustContrast(
-                                inspectProperty.iplImagePtrSrc[5],
+                                inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OR],
                                 contrastAdjustedImage,
                                 contrast);
                         }
@@ -272,7 +272,7 @@ namespace CR_CAM_IF
                                 " y_corner_num = " + y_corner_num +
                                 Environment.NewLine);
                             foundRight = MioOpenCVWrapper.findChessboardCornersForCalibrateParallax2(
-                                inspectProperty.iplImagePtrSrc[5],
+                                inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OR],
                                 contrastAdjustedImage,
                                 inspectProperty.iplImagePtrTemp,
                                 x_corner_num,
@@ -288,7 +288,7 @@ namespace CR_CAM_IF
                         // The right image uses the same search as the left, with image index 5 and
                         // error sub-code 1.
                         if (0 < foundRight) {
-                            if (checkCorrectPosition(cornersResultRight, 5)) {
+                            if (checkCorrectPosition(cornersResultRight, Define.IMAGE_INDEX_CHART_OR)) {
                                 break;
                             } else {
                                 foundRight = -1; // 赤十字が足りない                           
@@ -353,7 +353,7 @@ namespace CR_CAM_IF
                 // The image size passed is the left image's; the right image is assumed to match
                 // it. A non-zero return aborts the step, and the alignment values then stay at 0.
                 int resultCalcChessboardCornersForCalibrateParallax = MioOpenCVWrapper.calcChessboardCornersForCalibrateParallax(
-                    cornersResultLeft, cornersResultRight, x_corner_num, y_corner_num, MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[4]),
+                    cornersResultLeft, cornersResultRight, x_corner_num, y_corner_num, MioOpenCVWrapper.cvGetSize(inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL]),
                     pPoint, sPoint, qPoint, real_distance, cam_chart_distance,
                     out translationX, out translationY, out rotationZ, out scale, out angleOfViewLeft, out angleOfViewRight);
                 if (0 == resultCalcChessboardCornersForCalibrateParallax) {
@@ -807,8 +807,8 @@ namespace CR_CAM_IF
 
             FormCalibrateParallax formCalibrateParallax =
                 new FormCalibrateParallax(
-                inspectProperty.iplImagePtrSrc[4],
-                inspectProperty.iplImagePtrSrc[5],
+                inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OL],
+                inspectProperty.iplImagePtrSrc[Define.IMAGE_INDEX_CHART_OR],
                 cornersResultLeft, cornerCountLeft, foundLeft,
                 cornersResultRight, cornerCountRight, foundRight,
                 x_corner_num, y_corner_num,

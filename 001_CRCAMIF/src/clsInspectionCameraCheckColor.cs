@@ -133,21 +133,21 @@ namespace CR_CAM_IF
 
                 // Only images 3, 4 and 5 have summary columns and error codes, under the IN, OL
                 // and OR prefixes; other indices are still judged but record neither.
-                if(imageIndex == 3){
+                if(imageIndex == Define.IMAGE_INDEX_CHART_IN){
                     SummaryCsv.Header["IN hue ave red"]           =  hue_ave_red.ToString();
                     SummaryCsv.Header["IN diff hue ave red"]      =   diff_hue_ave_red.ToString();
                     SummaryCsv.Header["IN hue ave green"]         =  hue_ave_green.ToString();
                     SummaryCsv.Header["IN diff hue ave green"]    =   diff_hue_ave_green.ToString();
                     SummaryCsv.Header["IN hue ave blue"]          =  hue_ave_blue.ToString();
                     SummaryCsv.Header["IN diff hue ave blue"]     =   diff_hue_ave_blue.ToString();
-                } else if(imageIndex == 4){
+                } else if(imageIndex == Define.IMAGE_INDEX_CHART_OL){
                     SummaryCsv.Header["OL hue ave red"]           =  hue_ave_red.ToString();
                     SummaryCsv.Header["OL diff hue ave red"]      =   diff_hue_ave_red.ToString();
                     SummaryCsv.Header["OL hue ave green"]         =  hue_ave_green.ToString();                        
                     SummaryCsv.Header["OL diff hue ave green"]    =   diff_hue_ave_green.ToString();
                     SummaryCsv.Header["OL hue ave blue"]          =  hue_ave_blue.ToString();
                     SummaryCsv.Header["OL diff hue ave blue"]     =   diff_hue_ave_blue.ToString();
-                } else if(imageIndex == 5){
+                } else if(imageIndex == Define.IMAGE_INDEX_CHART_OR){
                     SummaryCsv.Header["OR hue ave red"]           =  hue_ave_red.ToString();
                     SummaryCsv.Header["OR diff hue ave red"]      =   diff_hue_ave_red.ToString();
                     SummaryCsv.Header["OR hue ave green"]         =  hue_ave_green.ToString();
@@ -166,9 +166,9 @@ namespace CR_CAM_IF
 
                     // The error code's first part is the image (13, 23 or 33) and the second is
                     // the check: 0/1 red min/max, 2/3 green, 4/5 blue.
-                    if      (imageIndex == 3) NtdErrorCodeFR.SequenceError(13,0,0,0, ngForErrorCode );
-                    else if (imageIndex == 4) NtdErrorCodeFR.SequenceError(23,0,0,0, ngForErrorCode );
-                    else if (imageIndex == 5) NtdErrorCodeFR.SequenceError(33,0,0,0, ngForErrorCode );
+                    if      (imageIndex == Define.IMAGE_INDEX_CHART_IN) NtdErrorCodeFR.SequenceError(13,0,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL) NtdErrorCodeFR.SequenceError(23,0,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR) NtdErrorCodeFR.SequenceError(33,0,0,0, ngForErrorCode );
 
                     inspectProperty.ngDescriptions_CheckColor[imageIndex].Add(ngForErrorCode);
                     sequenceResult = ResultType.NG;
@@ -177,9 +177,9 @@ namespace CR_CAM_IF
                 {
                     string ngForErrorCode = "[NG] Threshold Over. hue_max Red. diff_hue_ave_red = " + diff_hue_ave_red;
 
-                    if      (imageIndex == 3) NtdErrorCodeFR.SequenceError(13,1,0,0, ngForErrorCode );
-                    else if (imageIndex == 4) NtdErrorCodeFR.SequenceError(23,1,0,0, ngForErrorCode );
-                    else if (imageIndex == 5) NtdErrorCodeFR.SequenceError(33,1,0,0, ngForErrorCode );
+                    if      (imageIndex == Define.IMAGE_INDEX_CHART_IN) NtdErrorCodeFR.SequenceError(13,1,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL) NtdErrorCodeFR.SequenceError(23,1,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR) NtdErrorCodeFR.SequenceError(33,1,0,0, ngForErrorCode );
 
                     inspectProperty.ngDescriptions_CheckColor[imageIndex].Add(ngForErrorCode);
                     sequenceResult = ResultType.NG;
@@ -189,9 +189,9 @@ namespace CR_CAM_IF
                 {
                     string ngForErrorCode = "[NG] Threshold Over. hue_min Green. diff_hue_ave_green = " + diff_hue_ave_green;
 
-                    if      (imageIndex == 3) NtdErrorCodeFR.SequenceError(13,2,0,0, ngForErrorCode );
-                    else if (imageIndex == 4) NtdErrorCodeFR.SequenceError(23,2,0,0, ngForErrorCode );
-                    else if (imageIndex == 5) NtdErrorCodeFR.SequenceError(33,2,0,0, ngForErrorCode );
+                    if      (imageIndex == Define.IMAGE_INDEX_CHART_IN) NtdErrorCodeFR.SequenceError(13,2,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL) NtdErrorCodeFR.SequenceError(23,2,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR) NtdErrorCodeFR.SequenceError(33,2,0,0, ngForErrorCode );
 
                     inspectProperty.ngDescriptions_CheckColor[imageIndex].Add(ngForErrorCode);
                     sequenceResult = ResultType.NG;
@@ -200,9 +200,9 @@ namespace CR_CAM_IF
                 {
                     string ngForErrorCode = "[NG] Threshold Over. hue_max Green. diff_hue_ave_green = " + diff_hue_ave_green;
 
-                    if      (imageIndex == 3) NtdErrorCodeFR.SequenceError(13,3,0,0, ngForErrorCode );
-                    else if (imageIndex == 4) NtdErrorCodeFR.SequenceError(23,3,0,0, ngForErrorCode );
-                    else if (imageIndex == 5) NtdErrorCodeFR.SequenceError(33,3,0,0, ngForErrorCode );
+                    if      (imageIndex == Define.IMAGE_INDEX_CHART_IN) NtdErrorCodeFR.SequenceError(13,3,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL) NtdErrorCodeFR.SequenceError(23,3,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR) NtdErrorCodeFR.SequenceError(33,3,0,0, ngForErrorCode );
 
                     inspectProperty.ngDescriptions_CheckColor[imageIndex].Add(ngForErrorCode);
                     sequenceResult = ResultType.NG;
@@ -213,9 +213,9 @@ namespace CR_CAM_IF
                 {
                     string ngForErrorCode = "[NG] Threshold Over. hue_min Blue. diff_hue_ave_blue = " + diff_hue_ave_blue;
 
-                    if      (imageIndex == 3) NtdErrorCodeFR.SequenceError(13,4,0,0, ngForErrorCode );
-                    else if (imageIndex == 4) NtdErrorCodeFR.SequenceError(23,4,0,0, ngForErrorCode );
-                    else if (imageIndex == 5) NtdErrorCodeFR.SequenceError(33,4,0,0, ngForErrorCode );
+                    if      (imageIndex == Define.IMAGE_INDEX_CHART_IN) NtdErrorCodeFR.SequenceError(13,4,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL) NtdErrorCodeFR.SequenceError(23,4,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR) NtdErrorCodeFR.SequenceError(33,4,0,0, ngForErrorCode );
 
                     inspectProperty.ngDescriptions_CheckColor[imageIndex].Add(ngForErrorCode);
                     sequenceResult = ResultType.NG;
@@ -224,9 +224,9 @@ namespace CR_CAM_IF
                 {
                     string ngForErrorCode = "[NG] Threshold Over. hue_max Blue. diff_hue_ave_blue = " + diff_hue_ave_blue;
 
-                    if      (imageIndex == 3) NtdErrorCodeFR.SequenceError(13,5,0,0, ngForErrorCode );
-                    else if (imageIndex == 4) NtdErrorCodeFR.SequenceError(23,5,0,0, ngForErrorCode );
-                    else if (imageIndex == 5) NtdErrorCodeFR.SequenceError(33,5,0,0, ngForErrorCode );
+                    if      (imageIndex == Define.IMAGE_INDEX_CHART_IN) NtdErrorCodeFR.SequenceError(13,5,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL) NtdErrorCodeFR.SequenceError(23,5,0,0, ngForErrorCode );
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR) NtdErrorCodeFR.SequenceError(33,5,0,0, ngForErrorCode );
 
                     inspectProperty.ngDescriptions_CheckColor[imageIndex].Add(ngForErrorCode);
                     sequenceResult = ResultType.NG;

@@ -113,17 +113,17 @@ namespace CR_CAM_IF
                 {
                     if (i == 0)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 1 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 1 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 1 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 1 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 1 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 1 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -131,7 +131,7 @@ namespace CR_CAM_IF
                     }
                     else if (i == 1)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -139,7 +139,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[0, imageIndex].boxCenter,
                                 inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -147,7 +147,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[0, imageIndex].boxCenter, 
                                 inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -158,17 +158,17 @@ namespace CR_CAM_IF
                     }
                     else if (i == 2)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 3 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 3 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 3 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 3 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 3 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 3 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -176,7 +176,7 @@ namespace CR_CAM_IF
                     }
                     else if (i == 3)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -184,7 +184,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[2, imageIndex].boxCenter,
                                 inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -192,7 +192,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[2, imageIndex].boxCenter,
                                 inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -259,19 +259,19 @@ namespace CR_CAM_IF
 
                 // Only the intersection offset and the average tilt go to the summary. The
                 // per-mark offsets and the scale stay in inspectProperty.
-                if (imageIndex == 3)
+                if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                 {
                     SummaryCsv.Header["IN Diff x"] = inspectProperty.diffIntersectionX[imageIndex].ToString();
                     SummaryCsv.Header["IN Diff y"] = inspectProperty.diffIntersectionY[imageIndex].ToString();
                     SummaryCsv.Header["IN Diff theta"] = inspectProperty.diffThetaAve[imageIndex].ToString();
                 }
-                else if (imageIndex == 4)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                 {
                     SummaryCsv.Header["OL Diff x"] = inspectProperty.diffIntersectionX[imageIndex].ToString();
                     SummaryCsv.Header["OL Diff y"] = inspectProperty.diffIntersectionY[imageIndex].ToString();
                     SummaryCsv.Header["OL Diff theta"] = inspectProperty.diffThetaAve[imageIndex].ToString();
                 }
-                else if (imageIndex == 5)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                 {
                     SummaryCsv.Header["OR Diff x"] = inspectProperty.diffIntersectionX[imageIndex].ToString();
                     SummaryCsv.Header["OR Diff y"] = inspectProperty.diffIntersectionY[imageIndex].ToString();
@@ -357,75 +357,75 @@ namespace CR_CAM_IF
                 // tested separately, so one image can add up to four NG descriptions and four
                 // sequence errors. Any failure sets END_NG, which later opens the operator's
                 // visual review.
-                if (lts.x < 0 || lts.x > 640 || lts.y < 0 || lts.y > 480)
+                if (lts.x < 0 || lts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lts.y < 0 || lts.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] left-top point is not in image. position : (" + lts.x + ", " + lts.y + ")";
                     // The first error argument depends on the image, and the second is the corner
                     // index: 0 for left-top, 1 for right-bottom, 2 for right-top and 3 for
                     // left-bottom.
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 0, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 0, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 0, 0, 0, str);
                     }
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (rbs.x < 0 || rbs.x > 640 || rbs.y < 0 || rbs.y > 480)
+                if (rbs.x < 0 || rbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rbs.y < 0 || rbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] right-bottom point is not in image. position : (" + rbs.x + ", " + rbs.y + ")";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 1, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 1, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 1, 0, 0, str);
                     }
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (rts.x < 0 || rts.x > 640 || rts.y < 0 || rts.y > 480)
+                if (rts.x < 0 || rts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rts.y < 0 || rts.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] right-top point is not in image. position : (" + rts.x + ", " + rts.y + ")";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 2, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 2, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 2, 0, 0, str);
                     }
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (lbs.x < 0 || lbs.x > 640 || lbs.y < 0 || lbs.y > 480)
+                if (lbs.x < 0 || lbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lbs.y < 0 || lbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] left-bottom point is not in image. position : (" + lbs.x + ", " + lbs.y + ")";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 3, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 3, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 3, 0, 0, str);
                     }

@@ -216,7 +216,7 @@ namespace CR_CAM_IF
                 inspectProperty.whiteAreaPercentBottomRight[imageIndex] = bottomRightPercent;
                 inspectProperty.whiteAreaPercentCenter[imageIndex] = centerPercent;
                 // Values for other indices are kept only in inspectProperty.
-                if (imageIndex == 3)
+                if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                 {
                     SummaryCsv.Header["IN CheckResolution WhiteArea TopLeft"] = topLeftPercent.ToString("0.0000");
                     SummaryCsv.Header["IN CheckResolution WhiteArea TopCenter"] = topCenterPercent.ToString("0.0000");
@@ -226,7 +226,7 @@ namespace CR_CAM_IF
                     SummaryCsv.Header["IN CheckResolution WhiteArea BottomRight"] = bottomRightPercent.ToString("0.0000");
                     SummaryCsv.Header["IN CheckResolution WhiteArea Center"] = centerPercent.ToString("0.0000");
                 }
-                else if (imageIndex == 4)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                 {
                     SummaryCsv.Header["OL CheckResolution WhiteArea TopLeft"] = topLeftPercent.ToString("0.0000");
                     SummaryCsv.Header["OL CheckResolution WhiteArea TopCenter"] = topCenterPercent.ToString("0.0000");
@@ -236,7 +236,7 @@ namespace CR_CAM_IF
                     SummaryCsv.Header["OL CheckResolution WhiteArea BottomRight"] = bottomRightPercent.ToString("0.0000");
                     SummaryCsv.Header["OL CheckResolution WhiteArea Center"] = centerPercent.ToString("0.0000");
                 }
-                else if(imageIndex == 5)
+                else if(imageIndex == Define.IMAGE_INDEX_CHART_OR)
                 {
                     SummaryCsv.Header["OR CheckResolution WhiteArea TopLeft"] = topLeftPercent.ToString("0.0000");
                     SummaryCsv.Header["OR CheckResolution WhiteArea TopCenter"] = topCenterPercent.ToString("0.0000");
@@ -254,11 +254,11 @@ namespace CR_CAM_IF
                 if (topLeftPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopLeft)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area TopLeft. whiteArea(%) = " + topLeftPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 1, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 1, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 1, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -267,11 +267,11 @@ namespace CR_CAM_IF
                 if (topCenterPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopCenter)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area TopCenter. whiteArea(%) = " + topCenterPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 2, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 2, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 2, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -280,11 +280,11 @@ namespace CR_CAM_IF
                 if (topRightPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentTopRight)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area TopRight. whiteArea(%) = " + topRightPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 4, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 4, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 4, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -293,11 +293,11 @@ namespace CR_CAM_IF
                 if (bottomLeftPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentBottomLeft)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area BottomLeft. whiteArea(%) = " + bottomLeftPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 5, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 5, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 5, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -306,11 +306,11 @@ namespace CR_CAM_IF
                 if (bottomCenterPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentBottomCenter)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area BottomCenter. whiteArea(%) = " + bottomCenterPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 5, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 5, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 5, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -319,11 +319,11 @@ namespace CR_CAM_IF
                 if (bottomRightPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentBottomRight)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area BottomRight. whiteArea(%) = " + bottomRightPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 5, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 5, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 5, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -332,11 +332,11 @@ namespace CR_CAM_IF
                 if (centerPercent <= Inspection_Camera_CheckResolution_NGWhiteAreaPercentCenter)
                 {
                     string ngDescription = "[NG] WhiteArea is less than NG white area Center. whiteArea(%) = " + centerPercent.ToString("0.0000");
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         NtdErrorCodeFR.SequenceError(12, 0, 0, 0, ngDescription);
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         NtdErrorCodeFR.SequenceError(22, 0, 0, 0, ngDescription);
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         NtdErrorCodeFR.SequenceError(32, 0, 0, 0, ngDescription);
                     inspectProperty.ngDescriptions_CheckResolution[imageIndex].Add(ngDescription);
                     sequenceResult = ResultType.Violation_specification;
@@ -356,11 +356,11 @@ namespace CR_CAM_IF
                 {
                     visualInspectionResults[imageIndex] = Define.VisualInspectionState.AUTO_NG;
                     string limitSampleImagePath = "";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         limitSampleImagePath = ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckResolution_IN"];
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         limitSampleImagePath = ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckResolution_OL"];
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         limitSampleImagePath = ConfigurationSettings.AppSettings["FormVisualJudgement_LimitSampleImagePath_CheckResolution_OR"];
 
                     ShowModalWindowAtMainThreadDelegate showModalWindowAtMainThreadDelegate = new ShowModalWindowAtMainThreadDelegate(this.showModalWindowAtMainThread);

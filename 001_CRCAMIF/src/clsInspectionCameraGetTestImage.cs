@@ -173,15 +173,15 @@ namespace CR_CAM_IF
             {
                 F2USBCommand f2cmd = null;
                 // Indices 0 and 3 share a capture command, as do 1 and 4, and 2 and 5.
-                if (this.imageIndex == 3 || this.imageIndex == 0)
+                if (this.imageIndex == Define.IMAGE_INDEX_CHART_IN || this.imageIndex == Define.IMAGE_INDEX_WHITE_IN)
                 {
                     f2cmd = new F2USBCommand(NtdDefine.EnumFRCommand.CAM_Capture1, "");
                 }
-                else if (this.imageIndex == 4 || this.imageIndex == 1)
+                else if (this.imageIndex == Define.IMAGE_INDEX_CHART_OL || this.imageIndex == Define.IMAGE_INDEX_WHITE_OL)
                 {
                     f2cmd = new F2USBCommand(NtdDefine.EnumFRCommand.CAM_Capture2, "");
                 }
-                else if (this.imageIndex == 5 || this.imageIndex == 2)
+                else if (this.imageIndex == Define.IMAGE_INDEX_CHART_OR || this.imageIndex == Define.IMAGE_INDEX_WHITE_OR)
                 {
                     f2cmd = new F2USBCommand(NtdDefine.EnumFRCommand.CAM_Capture3, "");
                 }
