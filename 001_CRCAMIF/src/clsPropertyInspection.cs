@@ -121,54 +121,54 @@ namespace CR_CAM_IF
         /// paths and savedInspection_Camera_GetTestImage_Path. IntPtr.Zero marks an empty slot, and
         /// deleteAllImages relies on that marker.
         /// </summary>
-        public IntPtr[] iplImagePtrSrc = new IntPtr[6]{IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero};
-        public IntPtr[] iplImagePtrDest = new IntPtr[6] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };
-        public IntPtr[] iplImagePtrCheckResolutionResult = new IntPtr[6] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };
+        public IntPtr[] iplImagePtrSrc = new IntPtr[Define.IMAGE_INDEX_COUNT]{IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero};
+        public IntPtr[] iplImagePtrDest = new IntPtr[Define.IMAGE_INDEX_COUNT] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };
+        public IntPtr[] iplImagePtrCheckResolutionResult = new IntPtr[Define.IMAGE_INDEX_COUNT] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };
         /// <summary>
         /// This array holds four slots, not six. deleteAllImages loops to each array's own Length,
         /// so the sizes can differ without going out of range.
         /// </summary>
         public IntPtr[] iplImagePtrTemp = new IntPtr[4] { IntPtr.Zero, IntPtr.Zero, IntPtr.Zero, IntPtr.Zero };  //check_accuracy_light用
 
-        public string[] savedInspection_Camera_GetTestImage_Path = new string[6] { "", "", "", "", "", "" };
+        public string[] savedInspection_Camera_GetTestImage_Path = new string[Define.IMAGE_INDEX_COUNT] { "", "", "", "", "", "" };
 
         // 2013-11-12 Add start ->
-        public MioOpenCVWrapper.PatternsMatchingResult[,] matchingResults = new MioOpenCVWrapper.PatternsMatchingResult[4, 6];
-        public MioOpenCVWrapper.CvPoint[] intersection = new MioOpenCVWrapper.CvPoint[6];
-        public int[,] diffX = new int[4, 6];
-        public int[,] diffY = new int[4, 6];
-        public float[,] diffTheta = new float[2, 6];
-        public float[] diffThetaAve = new float[6];
-        public float[] diffIntersectionX = new float[6];
-        public float[] diffIntersectionY = new float[6];
-        public float[] diffScale = new float[6];
+        public MioOpenCVWrapper.PatternsMatchingResult[,] matchingResults = new MioOpenCVWrapper.PatternsMatchingResult[4, Define.IMAGE_INDEX_COUNT];
+        public MioOpenCVWrapper.CvPoint[] intersection = new MioOpenCVWrapper.CvPoint[Define.IMAGE_INDEX_COUNT];
+        public int[,] diffX = new int[4, Define.IMAGE_INDEX_COUNT];
+        public int[,] diffY = new int[4, Define.IMAGE_INDEX_COUNT];
+        public float[,] diffTheta = new float[2, Define.IMAGE_INDEX_COUNT];
+        public float[] diffThetaAve = new float[Define.IMAGE_INDEX_COUNT];
+        public float[] diffIntersectionX = new float[Define.IMAGE_INDEX_COUNT];
+        public float[] diffIntersectionY = new float[Define.IMAGE_INDEX_COUNT];
+        public float[] diffScale = new float[Define.IMAGE_INDEX_COUNT];
         // 2013-11-12 Add end <-
         
         // 2013-11-13 Add start ->
-        public double[] whiteAreaPercentTopLeft = new double[6];
-        public double[] whiteAreaPercentTopCenter = new double[6];
-        public double[] whiteAreaPercentTopRight = new double[6];
-        public double[] whiteAreaPercentBottomLeft = new double[6];
-        public double[] whiteAreaPercentBottomCenter = new double[6];
-        public double[] whiteAreaPercentBottomRight = new double[6];
-        public double[] whiteAreaPercentCenter = new double[6];
+        public double[] whiteAreaPercentTopLeft = new double[Define.IMAGE_INDEX_COUNT];
+        public double[] whiteAreaPercentTopCenter = new double[Define.IMAGE_INDEX_COUNT];
+        public double[] whiteAreaPercentTopRight = new double[Define.IMAGE_INDEX_COUNT];
+        public double[] whiteAreaPercentBottomLeft = new double[Define.IMAGE_INDEX_COUNT];
+        public double[] whiteAreaPercentBottomCenter = new double[Define.IMAGE_INDEX_COUNT];
+        public double[] whiteAreaPercentBottomRight = new double[Define.IMAGE_INDEX_COUNT];
+        public double[] whiteAreaPercentCenter = new double[Define.IMAGE_INDEX_COUNT];
 
-        public float[] diff_hue_ave_red = new float[6];
-        public float[] diff_hue_ave_green = new float[6];
-        public float[] diff_hue_ave_blue = new float[6];
+        public float[] diff_hue_ave_red = new float[Define.IMAGE_INDEX_COUNT];
+        public float[] diff_hue_ave_green = new float[Define.IMAGE_INDEX_COUNT];
+        public float[] diff_hue_ave_blue = new float[Define.IMAGE_INDEX_COUNT];
         
         /// <summary>
         /// The elements start as null. A list must be created for a slot before results are added
         /// to it.
         /// </summary>
-        public List<MioOpenCVWrapper.FindStainResult>[] stainsResult = new List<MioOpenCVWrapper.FindStainResult>[6];
+        public List<MioOpenCVWrapper.FindStainResult>[] stainsResult = new List<MioOpenCVWrapper.FindStainResult>[Define.IMAGE_INDEX_COUNT];
         // 2013-11-13 Add end <-
 
         // 2013-11-14 add start ->
-        public List<string>[] ngDescriptions_CheckOpticalAxisGaps = new List<string>[6];
-        public List<string>[] ngDescriptions_CheckResolution = new List<string>[6];
-        public List<string>[] ngDescriptions_CheckColor = new List<string>[6];
-        public List<string>[] ngDescriptions_CheckStain = new List<string>[6];
+        public List<string>[] ngDescriptions_CheckOpticalAxisGaps = new List<string>[Define.IMAGE_INDEX_COUNT];
+        public List<string>[] ngDescriptions_CheckResolution = new List<string>[Define.IMAGE_INDEX_COUNT];
+        public List<string>[] ngDescriptions_CheckColor = new List<string>[Define.IMAGE_INDEX_COUNT];
+        public List<string>[] ngDescriptions_CheckStain = new List<string>[Define.IMAGE_INDEX_COUNT];
         // 2013-11-14 add end <-
 
         /// <summary>
