@@ -44,35 +44,35 @@ namespace CR_CAM_IF
                 }
             }
 
-            String sp1 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_1"];
-            String sp2 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_2"];
-            String sp3 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_3"];
-            String sp4 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_4"];
+            String chartPatternPath1 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_1"];
+            String chartPatternPath2 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_2"];
+            String chartPatternPath3 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_3"];
+            String chartPatternPath4 = System.Configuration.ConfigurationSettings.AppSettings["StandardChartPatPath_4"];
 
             // All four template charts are loaded before any failure is acted on, so the log lists
             // every missing file. The template order fixes which match is mark 1, 2, 3 or 4 in
             // everything below.
             if (sequenceResult == ResultType.GOING)
             {
-                inspectProperty.iplImagePtrTemp[0] = MioOpenCVWrapper.cvLoadImage(sp1, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[0] = MioOpenCVWrapper.cvLoadImage(chartPatternPath1, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[0] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern1Chart." + Environment.NewLine);
                     sequenceResult = ResultType.END_ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[1] = MioOpenCVWrapper.cvLoadImage(sp2, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[1] = MioOpenCVWrapper.cvLoadImage(chartPatternPath2, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[1] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern2Chart." + Environment.NewLine);
                     sequenceResult = ResultType.END_ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[2] = MioOpenCVWrapper.cvLoadImage(sp3, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[2] = MioOpenCVWrapper.cvLoadImage(chartPatternPath3, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[2] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern3Chart." + Environment.NewLine);
                     sequenceResult = ResultType.END_ERROR;
                 }
-                inspectProperty.iplImagePtrTemp[3] = MioOpenCVWrapper.cvLoadImage(sp4, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
+                inspectProperty.iplImagePtrTemp[3] = MioOpenCVWrapper.cvLoadImage(chartPatternPath4, MioOpenCVWrapper.cvLoadImageColor.CV_LOAD_IMAGE_COLOR);
                 if (inspectProperty.iplImagePtrTemp[3] == IntPtr.Zero)
                 {
                     Logger.WriteWithDateTime("[ERROR] Can not load Image Pattern4Chart." + Environment.NewLine);
@@ -113,17 +113,17 @@ namespace CR_CAM_IF
                 {
                     if (i == 0)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 1 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 1 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 1 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 1 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 1 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 1 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -131,7 +131,7 @@ namespace CR_CAM_IF
                     }
                     else if (i == 1)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -139,7 +139,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[0, imageIndex].boxCenter,
                                 inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -147,7 +147,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[0, imageIndex].boxCenter, 
                                 inspectProperty.matchingResults[1, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 2 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 2 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -158,17 +158,17 @@ namespace CR_CAM_IF
                     }
                     else if (i == 2)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 3 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 3 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 3 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 3 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 3 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 3 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -176,7 +176,7 @@ namespace CR_CAM_IF
                     }
                     else if (i == 3)
                     {
-                        if (imageIndex == 3)
+                        if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                         {
                             SummaryCsv.Header["IN Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["IN Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -184,7 +184,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[2, imageIndex].boxCenter,
                                 inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 4)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                         {
                             SummaryCsv.Header["OL Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OL Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -192,7 +192,7 @@ namespace CR_CAM_IF
                                 inspectProperty.matchingResults[2, imageIndex].boxCenter,
                                 inspectProperty.matchingResults[3, imageIndex].boxCenter).ToString();
                         }
-                        else if (imageIndex == 5)
+                        else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                         {
                             SummaryCsv.Header["OR Pattern point 4 x"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.x.ToString();
                             SummaryCsv.Header["OR Pattern point 4 y"] = inspectProperty.matchingResults[i, imageIndex].boxCenter.y.ToString();
@@ -259,19 +259,19 @@ namespace CR_CAM_IF
 
                 // Only the intersection offset and the average tilt go to the summary. The
                 // per-mark offsets and the scale stay in inspectProperty.
-                if (imageIndex == 3)
+                if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                 {
                     SummaryCsv.Header["IN Diff x"] = inspectProperty.diffIntersectionX[imageIndex].ToString();
                     SummaryCsv.Header["IN Diff y"] = inspectProperty.diffIntersectionY[imageIndex].ToString();
                     SummaryCsv.Header["IN Diff theta"] = inspectProperty.diffThetaAve[imageIndex].ToString();
                 }
-                else if (imageIndex == 4)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                 {
                     SummaryCsv.Header["OL Diff x"] = inspectProperty.diffIntersectionX[imageIndex].ToString();
                     SummaryCsv.Header["OL Diff y"] = inspectProperty.diffIntersectionY[imageIndex].ToString();
                     SummaryCsv.Header["OL Diff theta"] = inspectProperty.diffThetaAve[imageIndex].ToString();
                 }
-                else if (imageIndex == 5)
+                else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                 {
                     SummaryCsv.Header["OR Diff x"] = inspectProperty.diffIntersectionX[imageIndex].ToString();
                     SummaryCsv.Header["OR Diff y"] = inspectProperty.diffIntersectionY[imageIndex].ToString();
@@ -287,14 +287,14 @@ namespace CR_CAM_IF
                 // of this image are dropped.
                 inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex] = new List<string>();
 
-                int t;
-                int u;
-                int v;
-                int w;
-                t = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.x[0];
-                u = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.y[0];
-                v = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.x[0];
-                w = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.y[0];
+                int frameLeft;
+                int frameTop;
+                int frameRight;
+                int frameBottom;
+                frameLeft = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.x[0];
+                frameTop = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_leftTop.y[0];
+                frameRight = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.x[0];
+                frameBottom = Inspection_Camera_CheckOpticalAxisGaps_Rect.point_rightBottom.y[0];
                 float lt_X;
                 float lt_Y;
                 float rb_X;
@@ -303,18 +303,19 @@ namespace CR_CAM_IF
                 float rt_Y;
                 float lb_X;
                 float lb_Y;
-                // The corners of the inspection frame are offsets t, u, v, w added to the measured
-                // intersection, not to the reference one. The frame therefore moves with the
-                // chart. For example, an intersection at (320, 240) with t = -100 and w = 80 puts
-                // the left-bottom corner at (220, 320) before rotation and scaling.
-                lt_X = inspectProperty.intersection[imageIndex].x + t;
-                lt_Y = inspectProperty.intersection[imageIndex].y + u;
-                rb_X = inspectProperty.intersection[imageIndex].x + v;
-                rb_Y = inspectProperty.intersection[imageIndex].y + w;
-                rt_X = inspectProperty.intersection[imageIndex].x + v;
-                rt_Y = inspectProperty.intersection[imageIndex].y + u;
-                lb_X = inspectProperty.intersection[imageIndex].x + t;
-                lb_Y = inspectProperty.intersection[imageIndex].y + w;
+                // The corners of the inspection frame are offsets frameLeft, frameTop, frameRight,
+                // frameBottom added to the measured intersection, not to the reference one. The
+                // frame therefore moves with the chart. For example, an intersection at (320, 240)
+                // with frameLeft = -100 and frameBottom = 80 puts the left-bottom corner at
+                // (220, 320) before rotation and scaling.
+                lt_X = inspectProperty.intersection[imageIndex].x + frameLeft;
+                lt_Y = inspectProperty.intersection[imageIndex].y + frameTop;
+                rb_X = inspectProperty.intersection[imageIndex].x + frameRight;
+                rb_Y = inspectProperty.intersection[imageIndex].y + frameBottom;
+                rt_X = inspectProperty.intersection[imageIndex].x + frameRight;
+                rt_Y = inspectProperty.intersection[imageIndex].y + frameTop;
+                lb_X = inspectProperty.intersection[imageIndex].x + frameLeft;
+                lb_Y = inspectProperty.intersection[imageIndex].y + frameBottom;
 
                 MioOpenCVWrapper.CvPoint2D32f lt = new MioOpenCVWrapper.CvPoint2D32f();
                 MioOpenCVWrapper.CvPoint2D32f rb = new MioOpenCVWrapper.CvPoint2D32f();
@@ -356,75 +357,75 @@ namespace CR_CAM_IF
                 // tested separately, so one image can add up to four NG descriptions and four
                 // sequence errors. Any failure sets END_NG, which later opens the operator's
                 // visual review.
-                if (lts.x < 0 || lts.x > 640 || lts.y < 0 || lts.y > 480)
+                if (lts.x < 0 || lts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lts.y < 0 || lts.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] left-top point is not in image. position : (" + lts.x + ", " + lts.y + ")";
                     // The first error argument depends on the image, and the second is the corner
                     // index: 0 for left-top, 1 for right-bottom, 2 for right-top and 3 for
                     // left-bottom.
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 0, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 0, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 0, 0, 0, str);
                     }
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (rbs.x < 0 || rbs.x > 640 || rbs.y < 0 || rbs.y > 480)
+                if (rbs.x < 0 || rbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rbs.y < 0 || rbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] right-bottom point is not in image. position : (" + rbs.x + ", " + rbs.y + ")";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 1, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 1, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 1, 0, 0, str);
                     }
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (rts.x < 0 || rts.x > 640 || rts.y < 0 || rts.y > 480)
+                if (rts.x < 0 || rts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rts.y < 0 || rts.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] right-top point is not in image. position : (" + rts.x + ", " + rts.y + ")";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 2, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 2, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 2, 0, 0, str);
                     }
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (lbs.x < 0 || lbs.x > 640 || lbs.y < 0 || lbs.y > 480)
+                if (lbs.x < 0 || lbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lbs.y < 0 || lbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
                 {
                     String str = "[NG] left-bottom point is not in image. position : (" + lbs.x + ", " + lbs.y + ")";
-                    if (imageIndex == 3)
+                    if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
                     {
                         NtdErrorCodeFR.SequenceError(11, 3, 0, 0, str);
                     }
-                    else if (imageIndex == 4)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OL)
                     {
                         NtdErrorCodeFR.SequenceError(21, 3, 0, 0, str);
                     }
-                    else if (imageIndex == 5)
+                    else if (imageIndex == Define.IMAGE_INDEX_CHART_OR)
                     {
                         NtdErrorCodeFR.SequenceError(31, 3, 0, 0, str);
                     }
@@ -433,18 +434,18 @@ namespace CR_CAM_IF
                     sequenceResult = ResultType.END_NG;
                 }
 
-                MioOpenCVWrapper.CvPoint2D32f cv_0;
-                float cv_1;
-                cv_0 = ZenneLin.MioOpenCVWrapper.cvPoint2D32f((float)inspectProperty.intersection[imageIndex].x, (float)inspectProperty.intersection[imageIndex].y);
-                cv_1 = inspectProperty.diffThetaAve[imageIndex];
+                MioOpenCVWrapper.CvPoint2D32f rotationCenter;
+                float rotationTheta;
+                rotationCenter = ZenneLin.MioOpenCVWrapper.cvPoint2D32f((float)inspectProperty.intersection[imageIndex].x, (float)inspectProperty.intersection[imageIndex].y);
+                rotationTheta = inspectProperty.diffThetaAve[imageIndex];
 
                 // The overlay is drawn even when a corner has failed, so the operator sees the
                 // frame and the matches during visual review.
                 ZenneLin.MioOpenCVWrapper.drawPatternsMatchingCalibRot(
                     inspectProperty.iplImagePtrDest[imageIndex],
                     matchingResults,
-                    cv_0,
-                    cv_1);
+                    rotationCenter,
+                    rotationTheta);
                 
                 // The picture box is refreshed after both drawings so that it shows the finished
                 // overlay.
