@@ -607,7 +607,7 @@ namespace CR_CAM_IF
         /// The test image size is 640 x 480, which is 307200 pixels per image.
         /// </summary>
         public const int INSPECTION_CAMERA_SIZE_WIDTH = 640;
-        public const int INSPECTION_CAMERA_SIZE_HEIGH = 480;
+        public const int INSPECTION_CAMERA_SIZE_HEIGHT = 480;
         #endregion
 
         #region "画像ファイルの領域定義"

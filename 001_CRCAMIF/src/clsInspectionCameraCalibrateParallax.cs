@@ -757,7 +757,7 @@ namespace CR_CAM_IF
             
             // The label shows "-" when no value text was set, for example after an early abort.
             NtdUtility.WriteResultToResultLabel(
-                               DelegeteWriteText,
+                               DelegateWriteText,
                                ownControl,
                                this.lblResult,
                                sequenceResult,

@@ -110,7 +110,7 @@ namespace CR_CAM_IF
                 //
                 MioOpenCVWrapper.imageRotation(inspectProperty.iplImagePtrDest[imageIndex], inspectProperty.iplImagePtrDest[imageIndex], -rotationTheta, rotationCenter);
                 //
-                DelegeteWriteText.refresh(ownControl, picChart);
+                DelegateWriteText.refresh(ownControl, picChart);
             }
             //詳細画面に表示する差分情報
             string insideMessage = "";
@@ -261,7 +261,7 @@ namespace CR_CAM_IF
                 return false;
             }
 
-            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, (insideMessage != "" ? insideMessage : "-"));
+            NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, (insideMessage != "" ? insideMessage : "-"));
 
             return false;
         }

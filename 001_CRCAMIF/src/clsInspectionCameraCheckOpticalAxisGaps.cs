@@ -357,7 +357,7 @@ namespace CR_CAM_IF
                 // tested separately, so one image can add up to four NG descriptions and four
                 // sequence errors. Any failure sets END_NG, which later opens the operator's
                 // visual review.
-                if (lts.x < 0 || lts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lts.y < 0 || lts.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
+                if (lts.x < 0 || lts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lts.y < 0 || lts.y > Define.INSPECTION_CAMERA_SIZE_HEIGHT)
                 {
                     String str = "[NG] left-top point is not in image. position : (" + lts.x + ", " + lts.y + ")";
                     // The first error argument depends on the image, and the second is the corner
@@ -378,7 +378,7 @@ namespace CR_CAM_IF
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (rbs.x < 0 || rbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rbs.y < 0 || rbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
+                if (rbs.x < 0 || rbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rbs.y < 0 || rbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGHT)
                 {
                     String str = "[NG] right-bottom point is not in image. position : (" + rbs.x + ", " + rbs.y + ")";
                     if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
@@ -396,7 +396,7 @@ namespace CR_CAM_IF
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (rts.x < 0 || rts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rts.y < 0 || rts.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
+                if (rts.x < 0 || rts.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || rts.y < 0 || rts.y > Define.INSPECTION_CAMERA_SIZE_HEIGHT)
                 {
                     String str = "[NG] right-top point is not in image. position : (" + rts.x + ", " + rts.y + ")";
                     if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
@@ -414,7 +414,7 @@ namespace CR_CAM_IF
                     inspectProperty.ngDescriptions_CheckOpticalAxisGaps[imageIndex].Add(str);
                     sequenceResult = ResultType.END_NG;
                 }
-                if (lbs.x < 0 || lbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lbs.y < 0 || lbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGH)
+                if (lbs.x < 0 || lbs.x > Define.INSPECTION_CAMERA_SIZE_WIDTH || lbs.y < 0 || lbs.y > Define.INSPECTION_CAMERA_SIZE_HEIGHT)
                 {
                     String str = "[NG] left-bottom point is not in image. position : (" + lbs.x + ", " + lbs.y + ")";
                     if (imageIndex == Define.IMAGE_INDEX_CHART_IN)
@@ -449,7 +449,7 @@ namespace CR_CAM_IF
                 
                 // The picture box is refreshed after both drawings so that it shows the finished
                 // overlay.
-                DelegeteWriteText.refresh(ownControl, picChart);
+                DelegateWriteText.refresh(ownControl, picChart);
             }
             
             // Images marked NOT_GET_IMAGE keep that state. Otherwise, a GOING result records
@@ -487,7 +487,7 @@ namespace CR_CAM_IF
             }
             else
             {
-                NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, resultString != "" ? resultString : "-");
+                NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, resultString != "" ? resultString : "-");
             }
 
             return false;

@@ -198,7 +198,7 @@ namespace CR_CAM_IF
                 MioOpenCVWrapper.cvReleaseImage(ref imageBottomRight);
                 MioOpenCVWrapper.cvReleaseImage(ref imageCenter);
                 // Redraws the chart picture after measurement.
-                DelegeteWriteText.refresh(ownControl, picChart);
+                DelegateWriteText.refresh(ownControl, picChart);
             }
 
             string resultString = "";
@@ -375,7 +375,7 @@ namespace CR_CAM_IF
             }
             else
             {
-                NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, resultString == "" ? "-" : resultString);
+                NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, resultString == "" ? "-" : resultString);
             }
             return false;
 

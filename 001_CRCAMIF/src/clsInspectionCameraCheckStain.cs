@@ -117,7 +117,7 @@ namespace CR_CAM_IF
                 MioOpenCVWrapper.drawStainsByFindStainAuto(inspectProperty.iplImagePtrDest[imageIndex], results);
                 MioOpenCVWrapper.cvReleaseImage(ref dest);
 
-                DelegeteWriteText.refresh(ownControl, picWhite);
+                DelegateWriteText.refresh(ownControl, picWhite);
             }
 
             // 結果の取得.
@@ -261,7 +261,7 @@ namespace CR_CAM_IF
             }
             else
             {
-                NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, detailResult != "" ? detailResult : "-");
+                NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, detailResult != "" ? detailResult : "-");
             }
 
             return false;

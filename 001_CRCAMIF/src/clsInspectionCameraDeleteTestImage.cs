@@ -15,7 +15,7 @@ namespace CR_CAM_IF
         public override bool Do()
         {
             Logger.WriteWithDateTime(NtdUtility.createSeqTitle(sequenceTitle, ErrorLocation) + Environment.NewLine);
-            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, "-");
             // Returning false, like the colour check, lets the caller continue with the following
             // steps.
             return false;

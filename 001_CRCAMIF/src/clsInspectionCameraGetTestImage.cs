@@ -135,12 +135,12 @@ namespace CR_CAM_IF
                     this.inspectProperty.iplImagePtrDest[this.imageIndex] = MioOpenCVWrapper.cvCloneImage(this.inspectProperty.iplImagePtrSrc[this.imageIndex]);
                     Bitmap bitmap = MioOpenCVWrapper.iplImagePtrToBitmap(this.inspectProperty.iplImagePtrDest[this.imageIndex]);
                     this.picImage.Image = bitmap;
-                    this.DelegeteWriteText.refresh(this.ownControl, this.picImage);
+                    this.DelegateWriteText.refresh(this.ownControl, this.picImage);
                 }
             }
 
             // write Lbl
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult,
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult,
                 (pngSize == 0) ? "-" : pngSize.ToString());
 
             return false;
@@ -269,7 +269,7 @@ namespace CR_CAM_IF
             this.inspectProperty.iplImagePtrDest[imageIndex] = MioOpenCVWrapper.cvCloneImage(this.inspectProperty.iplImagePtrSrc[imageIndex]);
             Bitmap bitmap = MioOpenCVWrapper.iplImagePtrToBitmap(this.inspectProperty.iplImagePtrDest[imageIndex]);
             this.picImage.Image = bitmap;
-            this.DelegeteWriteText.refresh(this.ownControl, this.picImage);
+            this.DelegateWriteText.refresh(this.ownControl, this.picImage);
         }
 
         /// <summary>

@@ -188,7 +188,7 @@ namespace CR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult,
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult,
                                                 this.sequenceResult,
                                                 resultText != "" ? resultText : "-");
 

@@ -343,7 +343,7 @@ namespace CR_CAM_IF
             }
 
             // A blank detail, for example after a communication error, is shown as "-".
-            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, detailResult != "" ? detailResult : "-");
+            NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, detailResult != "" ? detailResult : "-");
 
             // The step always returns false, and the outcome is reported only through
             // sequenceResult and the label.

@@ -480,7 +480,7 @@ namespace CR_CAM_IF
 
             // Do always returns false; the outcome is passed on only through sequenceResult and
             // the result label.
-            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, "-");
             return false;
         }
 

@@ -315,7 +315,7 @@ namespace CR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult,
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult,
                                                 this.sequenceResult,
                                                 resultText != "" ? resultText : "-"
                                                 );

@@ -61,7 +61,7 @@ namespace CR_CAM_IF
             }
 
 
-            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, "-");
             // Like the other steps, this returns false and reports the result through
             // sequenceResult.
             return false;

@@ -63,7 +63,7 @@ namespace CR_CAM_IF
                 ownControl.Invoke(changeParentWindowStateDelegate, new Object[] { true, dialog });
             }
 
-            NtdUtility.WriteResultToResultLabel(DelegeteWriteText, ownControl, lblResult, sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(DelegateWriteText, ownControl, lblResult, sequenceResult, "-");
 
             return false;
         }

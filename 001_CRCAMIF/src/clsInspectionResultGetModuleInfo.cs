@@ -230,7 +230,7 @@ namespace CR_CAM_IF
             }
 
             // write Lbl
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
 
             // Always false; the outcome travels in sequenceResult.
             return false;

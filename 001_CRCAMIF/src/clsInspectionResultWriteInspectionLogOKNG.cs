@@ -25,7 +25,7 @@ namespace CR_CAM_IF
                 // way.
                 if (isRunProcess)
                 {
-                    NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
+                    NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
 
                     Logger.WriteWithDateTime("Now processing check mode. So this sequence.\r\n");
                 }
@@ -83,7 +83,7 @@ namespace CR_CAM_IF
 
 
             // write Lbl
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
 
             // Always false; the outcome travels in sequenceResult.
             return false;

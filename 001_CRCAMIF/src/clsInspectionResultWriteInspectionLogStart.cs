@@ -19,7 +19,7 @@ namespace CR_CAM_IF
             {
                 if (isRunProcess)
                 {
-                    NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
+                    NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
                     Logger.WriteWithDateTime("Now processing check mode. So this sequence is skipped.\r\n");
                 }
                 return false;
@@ -36,7 +36,7 @@ namespace CR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult, "-");
             return false;
         }
     }

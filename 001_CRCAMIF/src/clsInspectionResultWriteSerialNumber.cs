@@ -31,7 +31,7 @@ namespace CR_CAM_IF
                 }
             }
 
-            NtdUtility.WriteResultToResultLabel(this.DelegeteWriteText, this.ownControl, this.lblResult, this.sequenceResult, isRunProcess ? this.inspectProperty.SerialNo : "-");
+            NtdUtility.WriteResultToResultLabel(this.DelegateWriteText, this.ownControl, this.lblResult, this.sequenceResult, isRunProcess ? this.inspectProperty.SerialNo : "-");
             return false;
         }
     }

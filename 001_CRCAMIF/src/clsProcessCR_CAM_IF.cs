@@ -13,12 +13,12 @@ namespace CR_CAM_IF
     {
         public clsProcessCR_CAM_IF()
         {
-            DelegeteWriteText = new MioDelegateWriteText();
+            DelegateWriteText = new MioDelegateWriteText();
         }
         #region 共通変数
         //Window for getting width pixel
         public System.Windows.Forms.Control ownControl;
-        public MioDelegateWriteText DelegeteWriteText;
+        public MioDelegateWriteText DelegateWriteText;
         //logger
         public NtdLogger Logger;
         public NtdCommunicateFR comFR;
@@ -93,8 +93,8 @@ namespace CR_CAM_IF
         /// </summary>
         protected void setLabelHandOK(string resultString, Label lblTarget)
         {
-            DelegeteWriteText.setBackGroundColor(Define.COLOR_HAND_OK, ownControl, lblTarget);
-            DelegeteWriteText.writeText(resultString, ownControl, lblTarget);
+            DelegateWriteText.setBackGroundColor(Define.COLOR_HAND_OK, ownControl, lblTarget);
+            DelegateWriteText.writeText(resultString, ownControl, lblTarget);
         }
     }
 }
