@@ -8,7 +8,7 @@
 set -euo pipefail
 here=$(cd "$(dirname "$0")" && pwd)
 root=$(dirname "$here")
-dotnet build "$root/001_CRCAMIF/CR_CAM_IF.csproj"
+dotnet build "$root/CR_CAM_IF/CR_CAM_IF.csproj"
 make -C "$here"
 mkdir -p /tmp/crcamif
 pids=()
@@ -22,5 +22,5 @@ python3 "$here/devices.py" --dut /tmp/crcamif/fr.dev --irnop /tmp/crcamif/irnop.
     --tester /tmp/crcamif/line.dev --images "${CRCAMIF_IMAGES:-$here/images}" \
     --cue-file /tmp/crcamif/cue ${CRCAMIF_PROFILE:+--profile "$CRCAMIF_PROFILE"} < /dev/null &
 pids+=($!)
-cd "$root/001_CRCAMIF/bin/Debug/net48"
+cd "$root/CR_CAM_IF/bin/Debug/net48"
 LD_PRELOAD="$here/ptyshim.so" ALSA_CONFIG_PATH="$here/asound.conf" MONO_IOMAP=all mono CR_CAM_IF.exe

@@ -1,11 +1,11 @@
 # Makes the camera test images (plain python3, no packages): the white fields and charts that the
-# DUT stand-in serves from this folder, plus the chart templates (001_CRCAMIF/Chart) and the
-# judgement dialog's limit samples (001_CRCAMIF/LimitSample) that ship with the program.
+# DUT stand-in serves from this folder, plus the chart templates (CR_CAM_IF/Chart) and the
+# judgement dialog's limit samples (CR_CAM_IF/LimitSample) that ship with the program.
 # The PNGs are committed; run this only to remake them: python3 stubs/images/make_images.py
 import math, os, struct, zlib
 
 HERE = os.path.dirname(os.path.abspath(__file__))
-APP = os.path.join(HERE, '..', '..', '001_CRCAMIF')
+APP = os.path.join(HERE, '..', '..', 'CR_CAM_IF')
 W, H = 640, 480
 BLACK, RED, GREEN, BLUE = (0, 0, 0), (255, 0, 0), (0, 255, 0), (0, 0, 255)
 # Mark centres in template order: 0 top-left, 1 bottom-right, 2 top-right, 3 bottom-left.
