@@ -6,7 +6,7 @@ namespace CR_CAM_IF
         /// <summary>
         /// FormMainデザインサポートのコントロールを初期化
         /// </summary>
-        private void InitializeComponentPart3() {
+        private void InitializeComponentCameraRows() {
             lblTitle_Camera_DeleteTestImage.ImeMode = System.Windows.Forms.ImeMode.NoControl;
             lblTitle_Camera_DeleteTestImage.Location = new System.Drawing.Point(476, 290);
             lblTitle_Camera_DeleteTestImage.Margin = new System.Windows.Forms.Padding(1);

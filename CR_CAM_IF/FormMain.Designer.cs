@@ -1004,9 +1004,9 @@ namespace CR_CAM_IF
             // label42
             // 
             label42.Anchor = System.Windows.Forms.AnchorStyles.Top | System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Left | System.Windows.Forms.AnchorStyles.Right;
-            InitializeComponentPart2();
-            InitializeComponentPart3();
-            InitializeComponentPart4();
+            InitializeComponentImagesAndCounters();
+            InitializeComponentCameraRows();
+            InitializeComponentInterfaceRows();
         }
         #endregion
     }

@@ -6,7 +6,7 @@ namespace CR_CAM_IF
 {
 	public partial class FormMain : ZenneLin.MioForm
 	{
-        private void InitializeComponentPart2()
+        private void InitializeComponentImagesAndCounters()
         {
             //
             // label42

@@ -17,7 +17,7 @@ namespace CR_CAM_IF
         /// <summary>
         /// Runs after the controls exist; its closing ResumeLayout and EndInit calls make it last.
         /// </summary>
-        private void InitializeComponentPart4()
+        private void InitializeComponentInterfaceRows()
         {
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(FormMain));
             this.tlpResultStatus.SetColumnSpan(this.lblResult_Result_WriteInspectionLogStart, 2);
